@@ -1,0 +1,15 @@
+using norbelix.InvoiceSolution.LocalData;
+
+namespace norbelix.InvoiceSolution.LocalData
+{
+    public class Licence
+    {
+        public enum LicenceStatus
+        {
+            Active,
+            Expiring,
+            Expired,
+            None
+        }
+    }
+}
