@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using norbelix.InvoiceSolution.Common;
-using norbelix.InvoiceSolution.Common.Yaml;
 using norbelix.InvoiceSolution.Common.Dto;
 using norbelix.InvoiceSolution.Common.Resources;
 using norbelix.InvoiceSolution.Data;
@@ -159,7 +158,7 @@ namespace norbelix.InvoiceSolution.Reports
             GraphicsWrapper gw = new GraphicsWrapper(g, pageSize, ReportPaperSize);
 
             gw.DrawLine(Color.DarkGray, 65, 1090, 742, 1090);
-            gw.DrawString(General.String4, 10, FontStyle.Regular, Color.Gray, 65, 1100, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(Common.Resources.General.String4, 10, FontStyle.Regular, Color.Gray, 65, 1100, GraphicsWrapper.Alignment.Left);
             gw.DrawString(DateTime.Now.ToLongDateString(), 10, FontStyle.Regular, Color.Gray, 742, 1100, GraphicsWrapper.Alignment.Right);
         }
     }

@@ -12,7 +12,7 @@ namespace norbelix.InvoiceSolution.Reports
     using norbelix.InvoiceSolution.Common;
     using norbelix.InvoiceSolution.Common.Dto;
     using norbelix.InvoiceSolution.Properties;
-    using Resources = norbelix.InvoiceSolution.Reports.Resources.BookkeepingReport;
+    using BookkeepingReportResources = norbelix.InvoiceSolution.Reports.Resources.BookkeepingReport;
 
     public class BookkeepingReport : ReportBaseForm
     {
@@ -41,7 +41,7 @@ namespace norbelix.InvoiceSolution.Reports
             this.toDate = toDate;
             // The dates may contain characters that are not allowed in a file name, so the whole
             // name is cleaned.
-            this.fileName = PublicGeneral.CleanStringForFileName(Resources.String1 + fromDate.ToShortDateString() + "_" + toDate.ToShortDateString() + ".pdf");
+            this.fileName = PublicGeneral.CleanStringForFileName(BookkeepingReportResources.String1 + fromDate.ToShortDateString() + "_" + toDate.ToShortDateString() + ".pdf");
             this.selection = selection;
             this.ShowDialog();
         }
@@ -53,7 +53,7 @@ namespace norbelix.InvoiceSolution.Reports
             // The spinner value is a decimal, so the division keeps the fraction before the cast,
             // so 75 becomes 0.75.
             this.printPreviewControl1.Zoom = (double)(this.zoomUpDown.Value / 100);
-            this.Text = Resources.String3 + " – " + PublicGeneral.ApplicationName;
+            this.Text = BookkeepingReportResources.String3 + " – " + PublicGeneral.ApplicationName;
             this.messageBoxCaption = this.Text;
         }
 
@@ -145,7 +145,7 @@ namespace norbelix.InvoiceSolution.Reports
                     }
                     catch (IOException)
                     {
-                        MessageBox.Show(Resources.String2, this.messageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        MessageBox.Show(BookkeepingReportResources.String2, this.messageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }
             }
@@ -176,7 +176,7 @@ namespace norbelix.InvoiceSolution.Reports
                     fileName = PublicGeneral.ConnectionFolder + @"\" + this.fileName;
                 }
                 eventPdfDocument.Save(fileName);
-                General.SendMail(recipient, fileName, this.messageBoxCaption, Resources.String3);
+                General.SendMail(recipient, fileName, this.messageBoxCaption, BookkeepingReportResources.String3);
             }
             catch (Exception exception)
             {

@@ -26,10 +26,10 @@ namespace norbelix.InvoiceSolution.Reports
         public InvoicePerItemForm()
         {
             InitializeComponent();
-            InitForm();
-
-            SetResources();
             AddEventHandlers();
+            SetResources();
+            // After AddEventHandlers, so the saved choices checked in InitForm reach the fields.
+            InitForm();
         }
 
         #endregion

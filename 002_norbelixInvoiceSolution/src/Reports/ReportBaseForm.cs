@@ -1,0 +1,82 @@
+using System;
+using System.Drawing.Printing;
+using System.Windows.Forms;
+
+namespace norbelix.InvoiceSolution.Reports
+{
+    /// <summary>
+    /// Base of the print-preview reports: a preview of printDocument above a button bar. The
+    /// subclasses draw the pages (PrintPage), handle the print and PDF buttons and mail the report
+    /// from the timer's Tick, which the mail button starts.
+    /// </summary>
+    public partial class ReportBaseForm : Form
+    {
+        #region Fields
+
+        protected string fileName;
+        protected string messageBoxCaption;
+        protected int pageCounter;
+
+        #endregion
+
+        #region Constructors
+
+        public ReportBaseForm()
+        {
+            InitializeComponent();
+            SetResources();
+            AddEventHandlers();
+        }
+
+        #endregion
+
+        #region Private methods
+
+        private void AddEventHandlers()
+        {
+            this.mailButton.Click += new EventHandler(this.MailButton_Click);
+            this.zoomUpDown.ValueChanged += new EventHandler(this.ZoomUpDown_ValueChanged);
+            this.printDocument.BeginPrint += new PrintEventHandler(this.PrintDocument_BeginPrint);
+        }
+
+        /// <summary>
+        /// The mail is sent from the timer, so the click returns and the window is repainted
+        /// before the mail client opens.
+        /// </summary>
+        private void MailButton_Click(object sender, EventArgs e)
+        {
+            this.timer.Start();
+        }
+
+        /// <summary>
+        /// The spinner holds a percentage and the preview a factor, so 150 becomes 1.5.
+        /// </summary>
+        private void ZoomUpDown_ValueChanged(object sender, EventArgs e)
+        {
+            this.printPreviewControl1.Zoom = (double)(this.zoomUpDown.Value / 100);
+        }
+
+        /// <summary>
+        /// Every print or preview run counts its pages from the first.
+        /// </summary>
+        private void PrintDocument_BeginPrint(object sender, PrintEventArgs e)
+        {
+            this.pageCounter = 0;
+        }
+
+        #endregion
+
+        #region Resources
+
+        private void SetResources()
+        {
+            this.printButton.Text = Resources.ReportBaseForm.String1;
+            this.pdfButton.Text = Resources.ReportBaseForm.String2;
+            this.mailButton.Text = Resources.ReportBaseForm.String3;
+            this.invoiceButton.Text = Resources.ReportBaseForm.String4;
+            this.zoomLabel.Text = Resources.ReportBaseForm.String5;
+        }
+
+        #endregion
+    }
+}
