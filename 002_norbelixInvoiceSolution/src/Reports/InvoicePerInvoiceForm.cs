@@ -23,7 +23,7 @@ namespace norbelix.InvoiceSolution.Reports
     {
         private InvoiceSelection invoiceSelection;
 
-        private SortOrder sortOrder;
+        private SortOrder sortOrder = SortOrder.InvoiceName;
 
         private string messageBoxCaption;
 

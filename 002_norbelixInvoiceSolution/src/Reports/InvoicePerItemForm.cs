@@ -17,7 +17,7 @@ namespace norbelix.InvoiceSolution.Reports
         /// the settings as ints when the form closes.
         /// </summary>
         InvoiceSelection invoiceSelection;
-        SortOrder sortOrder;
+        SortOrder sortOrder = SortOrder.InvoiceName;
 
         private string messageBoxCaption;
 

@@ -34,9 +34,20 @@ namespace norbelix.InvoiceSolution.Reports
 
         private void AddEventHandlers()
         {
+            // Added before the subclasses' own Click handlers, so it runs before they print.
+            this.printButton.Click += new EventHandler(this.PrintButton_Click);
             this.mailButton.Click += new EventHandler(this.MailButton_Click);
             this.zoomUpDown.ValueChanged += new EventHandler(this.ZoomUpDown_ValueChanged);
             this.printDocument.BeginPrint += new PrintEventHandler(this.PrintDocument_BeginPrint);
+        }
+
+        /// <summary>
+        /// Mono's preview leaves its own print controller on the document, which would draw the
+        /// printout into the preview; the print button goes to the printer again.
+        /// </summary>
+        private void PrintButton_Click(object sender, EventArgs e)
+        {
+            this.printDocument.PrintController = new StandardPrintController();
         }
 
         /// <summary>
