@@ -141,28 +141,28 @@ namespace norbelix.InvoiceSolution.Reports
 
             if (xGraphics != null)
             {
-                XFontStyle xFontStyle = XFontStyle.Regular;
+                XFontStyleEx xFontStyle = XFontStyleEx.Regular;
                 // Combined styles such as Bold together with Italic match no case and fall back to
                 // Regular.
                 switch (fontStyle)
                 {
                     case System.Drawing.FontStyle.Regular:
-                        xFontStyle = XFontStyle.Regular;
+                        xFontStyle = XFontStyleEx.Regular;
                         break;
                     case System.Drawing.FontStyle.Bold:
-                        xFontStyle = XFontStyle.Bold;
+                        xFontStyle = XFontStyleEx.Bold;
                         break;
                     case System.Drawing.FontStyle.Italic:
-                        xFontStyle = XFontStyle.Italic;
+                        xFontStyle = XFontStyleEx.Italic;
                         break;
                     case System.Drawing.FontStyle.Strikeout:
-                        xFontStyle = XFontStyle.Strikeout;
+                        xFontStyle = XFontStyleEx.Strikeout;
                         break;
                     case System.Drawing.FontStyle.Underline:
-                        xFontStyle = XFontStyle.Underline;
+                        xFontStyle = XFontStyleEx.Underline;
                         break;
                     default:
-                        xFontStyle = XFontStyle.Regular;
+                        xFontStyle = XFontStyleEx.Regular;
                         break;
                 }
 
@@ -170,7 +170,7 @@ namespace norbelix.InvoiceSolution.Reports
                 XFont font = new XFont("Arial", fontSize * 0.72, xFontStyle);
                 // The added 8 page units shift PDF text down toward where the GDI+ path draws it.
                 y += 8;
-                XBrush brush = new XSolidBrush(color);
+                XBrush brush = new XSolidBrush(XColor.FromArgb(color.ToArgb()));
 
                 switch (alignment)
                 {
@@ -276,7 +276,10 @@ namespace norbelix.InvoiceSolution.Reports
 
             if (xGraphics != null)
             {
-                xGraphics.DrawImage(image, x, y);
+                // PDFsharp 6 takes an XImage only; the stream stays open for the document to read.
+                System.IO.MemoryStream stream = new System.IO.MemoryStream();
+                image.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+                xGraphics.DrawImage(XImage.FromStream(stream), x, y);
             }
             else
             {

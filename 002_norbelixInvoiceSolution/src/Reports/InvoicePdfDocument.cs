@@ -79,7 +79,7 @@ namespace norbelix.InvoiceSolution.Reports
             xformatRightAlignment = new XStringFormat();
             xformatRightAlignment.Alignment = XStringAlignment.Far;
             xformatRightAlignment.LineAlignment = XLineAlignment.BaseLine;
-            xpen = new XPen(Color.DarkGray, 1.5);
+            xpen = new XPen(XColors.DarkGray, 1.5);
             radius = 3;
         }
 
@@ -148,7 +148,7 @@ namespace norbelix.InvoiceSolution.Reports
 
 
             string dueDateString = dto.DueDate.ToShortDateString();
-            string dueString = "(" + dto.DaysNet.ToString() + " " + InvoicePrintDocument.String1 + ")";
+            string dueString = "(" + dto.DaysNet.ToString() + " " + Resources.InvoicePrintDocument.String1 + ")";
             string yourRefString = dto.YourRef;
             string ourRefString = dto.OurRef;
             string invoiceNoString = dto.InvoiceNo.ToString();
@@ -168,7 +168,7 @@ namespace norbelix.InvoiceSolution.Reports
             // the number of the invoice it credits, looked up from OriginId.
             if (!dto.IsCreditInvoice)
             {
-                gw.DrawString(InvoicePrintDocument.String2, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow2YValue, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(Resources.InvoicePrintDocument.String2, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow2YValue, GraphicsWrapper.Alignment.Left);
                 gw.DrawString(dueDateString, normalTextSize, FontStyle.Regular, Color.Black, textRow1YValue, textRow2YValue, GraphicsWrapper.Alignment.Left);
                 gw.DrawString(dueString, normalTextSize, FontStyle.Regular, Color.Black, 265, textRow2YValue, GraphicsWrapper.Alignment.Left);
             }
@@ -177,22 +177,22 @@ namespace norbelix.InvoiceSolution.Reports
                 gw.DrawString(InvoiceReport.String5, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow2YValue, GraphicsWrapper.Alignment.Left);
                 gw.DrawString(Business.Invoice.GetNo(dto.OriginId).ToString(), normalTextSize, FontStyle.Regular, Color.Black, 245, textRow2YValue, GraphicsWrapper.Alignment.Left);
             }
-            gw.DrawString(InvoicePrintDocument.String5, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow3YValue, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(Resources.InvoicePrintDocument.String5, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow3YValue, GraphicsWrapper.Alignment.Left);
             gw.DrawString(ourRefString, normalTextSize, FontStyle.Regular, Color.Black, textRow1YValue,  textRow3YValue, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(InvoicePrintDocument.String4, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow4YValue, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(Resources.InvoicePrintDocument.String4, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow4YValue, GraphicsWrapper.Alignment.Left);
             gw.DrawString(yourRefString, normalTextSize, FontStyle.Regular, Color.Black, textRow1YValue, textRow4YValue, GraphicsWrapper.Alignment.Left);
             gw.DrawRoundRectangle(new Rectangle(414, 45, 169, 28), 1.7, Color.DarkGray, radius);
 
 
             gw.DrawString(headLine, 17.5, FontStyle.Regular, Color.Black, 420, 54, GraphicsWrapper.Alignment.Left);
             gw.DrawRoundRectangle(new Rectangle(596, 45, 169, 28), 1.7, Color.DarkGray, radius);
-            gw.DrawString(InvoicePrintDocument.String6, normalTextSize, FontStyle.Regular, Color.Black, 600, 53, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(Resources.InvoicePrintDocument.String6, normalTextSize, FontStyle.Regular, Color.Black, 600, 53, GraphicsWrapper.Alignment.Left);
             gw.DrawString(invoiceNoString, normalTextSize, FontStyle.Regular, Color.Black, 760, 53, GraphicsWrapper.Alignment.Right);
             int textRow2YValue2 = 93;
             gw.DrawRoundRectangle(new Rectangle(415, 85, 350, 28), 1.7, Color.DarkGray, radius);
-            gw.DrawString(InvoicePrintDocument.String7, normalTextSize, FontStyle.Regular, Color.Black, 420, textRow2YValue2, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(Resources.InvoicePrintDocument.String7, normalTextSize, FontStyle.Regular, Color.Black, 420, textRow2YValue2, GraphicsWrapper.Alignment.Left);
             gw.DrawString(customerIdString, normalTextSize, FontStyle.Regular, Color.Black, 577, textRow2YValue2, GraphicsWrapper.Alignment.Right);
-            gw.DrawString(InvoicePrintDocument.String8, normalTextSize, FontStyle.Regular, Color.Black, 600, textRow2YValue2, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(Resources.InvoicePrintDocument.String8, normalTextSize, FontStyle.Regular, Color.Black, 600, textRow2YValue2, GraphicsWrapper.Alignment.Left);
             gw.DrawString(invoiceDateString, normalTextSize, FontStyle.Regular, Color.Black, 760, textRow2YValue2, GraphicsWrapper.Alignment.Right);
 
             // This value is the x position of the address block, just inside the box that starts
@@ -209,11 +209,11 @@ namespace norbelix.InvoiceSolution.Reports
             int detailsHeadRowYValue = 271;
             //Details box
             gw.DrawRoundRectangle(new Rectangle(65, 265, 700, 25), 1.7, Color.DarkGray, radius);
-            gw.DrawString(InvoicePrintDocument.String9, 12, FontStyle.Regular, Color.Black, 70, detailsHeadRowYValue, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(InvoicePrintDocument.String10, 12, FontStyle.Regular, Color.Black, 543, detailsHeadRowYValue, GraphicsWrapper.Alignment.Right);
-            gw.DrawString(InvoicePrintDocument.String11, 12, FontStyle.Regular, Color.Black, 613, detailsHeadRowYValue, GraphicsWrapper.Alignment.Right);
-            gw.DrawString(InvoicePrintDocument.String12, 12, FontStyle.Regular, Color.Black, 706, detailsHeadRowYValue, GraphicsWrapper.Alignment.Right);
-            gw.DrawString(InvoicePrintDocument.String13, 12, FontStyle.Regular, Color.Black, 760, detailsHeadRowYValue, GraphicsWrapper.Alignment.Right);
+            gw.DrawString(Resources.InvoicePrintDocument.String9, 12, FontStyle.Regular, Color.Black, 70, detailsHeadRowYValue, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(Resources.InvoicePrintDocument.String10, 12, FontStyle.Regular, Color.Black, 543, detailsHeadRowYValue, GraphicsWrapper.Alignment.Right);
+            gw.DrawString(Resources.InvoicePrintDocument.String11, 12, FontStyle.Regular, Color.Black, 613, detailsHeadRowYValue, GraphicsWrapper.Alignment.Right);
+            gw.DrawString(Resources.InvoicePrintDocument.String12, 12, FontStyle.Regular, Color.Black, 706, detailsHeadRowYValue, GraphicsWrapper.Alignment.Right);
+            gw.DrawString(Resources.InvoicePrintDocument.String13, 12, FontStyle.Regular, Color.Black, 760, detailsHeadRowYValue, GraphicsWrapper.Alignment.Right);
         }
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace norbelix.InvoiceSolution.Reports
             
             if (DocumentSetting.WaterMark)
             {
-                gw.DrawString(InvoicePrintDocument.String22, 10, FontStyle.Regular, Color.Gray, 65, 1035, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(Resources.InvoicePrintDocument.String22, 10, FontStyle.Regular, Color.Gray, 65, 1035, GraphicsWrapper.Alignment.Left);
             }
 
             gw.DrawLine(Color.DarkGray, 65, 1050, 770, 1050);
@@ -360,10 +360,10 @@ namespace norbelix.InvoiceSolution.Reports
 
             int vatHeadRow = 945;
 
-            gw.DrawString(InvoicePrintDocument.String14, 11, FontStyle.Bold, Color.Black, 70, vatHeadRow, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(InvoicePrintDocument.String15, 11, FontStyle.Bold, Color.Black, 218, vatHeadRow, GraphicsWrapper.Alignment.Right);
-            gw.DrawString(InvoicePrintDocument.String16, 11, FontStyle.Bold, Color.Black, 295, vatHeadRow, GraphicsWrapper.Alignment.Right);
-            gw.DrawString(InvoicePrintDocument.String17, 11, FontStyle.Bold, Color.Black, 383, vatHeadRow, GraphicsWrapper.Alignment.Right);
+            gw.DrawString(Resources.InvoicePrintDocument.String14, 11, FontStyle.Bold, Color.Black, 70, vatHeadRow, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(Resources.InvoicePrintDocument.String15, 11, FontStyle.Bold, Color.Black, 218, vatHeadRow, GraphicsWrapper.Alignment.Right);
+            gw.DrawString(Resources.InvoicePrintDocument.String16, 11, FontStyle.Bold, Color.Black, 295, vatHeadRow, GraphicsWrapper.Alignment.Right);
+            gw.DrawString(Resources.InvoicePrintDocument.String17, 11, FontStyle.Bold, Color.Black, 383, vatHeadRow, GraphicsWrapper.Alignment.Right);
 
             // SortedList keys ascend, so walking backwards lists the highest VAT rate first.
             for (int vatNumbersCounter = vatNumbers.Count - 1; vatNumbersCounter >= 0; vatNumbersCounter--)
@@ -386,19 +386,19 @@ namespace norbelix.InvoiceSolution.Reports
             {
                 int normalTextSize = 14;
                 int nettoRow = 910;
-                gw.DrawString(InvoicePrintDocument.String18, normalTextSize, FontStyle.Regular, Color.Black, 530, nettoRow, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(Resources.InvoicePrintDocument.String18, normalTextSize, FontStyle.Regular, Color.Black, 530, nettoRow, GraphicsWrapper.Alignment.Left);
                 gw.DrawString(PublicGeneral.ToCurrencyString(realTimeDto.NetSum), normalTextSize, FontStyle.Regular, Color.Black, 765, nettoRow, GraphicsWrapper.Alignment.Right);
 
                 int vatRow = 929;
-                gw.DrawString(InvoicePrintDocument.String19, normalTextSize, FontStyle.Regular, Color.Black, 530, vatRow, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(Resources.InvoicePrintDocument.String19, normalTextSize, FontStyle.Regular, Color.Black, 530, vatRow, GraphicsWrapper.Alignment.Left);
                 gw.DrawString(PublicGeneral.ToCurrencyString(realTimeDto.VatSum), normalTextSize, FontStyle.Regular, Color.Black, 765, vatRow, GraphicsWrapper.Alignment.Right);
 
                 int roundRow = 948;
-                gw.DrawString(InvoicePrintDocument.String20, normalTextSize, FontStyle.Regular, Color.Black, 530, roundRow, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(Resources.InvoicePrintDocument.String20, normalTextSize, FontStyle.Regular, Color.Black, 530, roundRow, GraphicsWrapper.Alignment.Left);
                 gw.DrawString(PublicGeneral.ToCurrencyString(realTimeDto.RoundSum), normalTextSize, FontStyle.Regular, Color.Black, 765, roundRow, GraphicsWrapper.Alignment.Right);
 
                 int totalRow = 967;
-                gw.DrawString(InvoicePrintDocument.String21, normalTextSize, FontStyle.Regular, Color.Black, 530, totalRow, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(Resources.InvoicePrintDocument.String21, normalTextSize, FontStyle.Regular, Color.Black, 530, totalRow, GraphicsWrapper.Alignment.Left);
                 gw.DrawString(PublicGeneral.ToCurrencyString(realTimeDto.TotalSum), normalTextSize, FontStyle.Regular, Color.Black, 765, totalRow, GraphicsWrapper.Alignment.Right);
 
                 int discountRow = 986;
@@ -433,10 +433,10 @@ namespace norbelix.InvoiceSolution.Reports
                 int roundRow = 984;
                 int totalRow = 1007;
 
-                gw.DrawString(InvoicePrintDocument.String18, 14, FontStyle.Regular, Color.Black, 530, nettoRow, GraphicsWrapper.Alignment.Left); 
-                gw.DrawString(InvoicePrintDocument.String19, 14, FontStyle.Regular, Color.Black, 530, vatRow, GraphicsWrapper.Alignment.Left); 
-                gw.DrawString(InvoicePrintDocument.String20, 14, FontStyle.Regular, Color.Black, 530, roundRow, GraphicsWrapper.Alignment.Left);
-                gw.DrawString(InvoicePrintDocument.String21, 14, FontStyle.Bold, Color.Black, 530, totalRow, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(Resources.InvoicePrintDocument.String18, 14, FontStyle.Regular, Color.Black, 530, nettoRow, GraphicsWrapper.Alignment.Left); 
+                gw.DrawString(Resources.InvoicePrintDocument.String19, 14, FontStyle.Regular, Color.Black, 530, vatRow, GraphicsWrapper.Alignment.Left); 
+                gw.DrawString(Resources.InvoicePrintDocument.String20, 14, FontStyle.Regular, Color.Black, 530, roundRow, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(Resources.InvoicePrintDocument.String21, 14, FontStyle.Bold, Color.Black, 530, totalRow, GraphicsWrapper.Alignment.Left);
 
                 gw.DrawString(PublicGeneral.ToCurrencyString(realTimeDto.NetSum), 14, FontStyle.Regular, Color.Black, 765, nettoRow, GraphicsWrapper.Alignment.Right);
                 gw.DrawString(PublicGeneral.ToCurrencyString(realTimeDto.VatSum), 14, FontStyle.Regular, Color.Black, 765, vatRow, GraphicsWrapper.Alignment.Right);

@@ -97,7 +97,7 @@ namespace norbelix.InvoiceSolution.Reports
             xformatRightAlignment = new XStringFormat();
             xformatRightAlignment.Alignment = XStringAlignment.Far;
             xformatRightAlignment.LineAlignment = XLineAlignment.BaseLine;
-            xpen = new XPen(Color.DarkGray, 1.5);
+            xpen = new XPen(XColors.DarkGray, 1.5);
             radius = 3;
         }
 
