@@ -581,7 +581,7 @@ namespace norbelix.InvoiceSolution.Forms
 
             GridItemDto item = (GridItemDto)this.itemComboBox.SelectedItem;
             this.rowTextBox.Text = item.ItemName;
-            this.vatComboBox.SelectedValue = item.GridVatDto.VatId;
+            this.vatComboBox.SelectedValue = item.VatId;
             if (ToDecimal(this.quantityTextBox.Text) == 0)
             {
                 this.quantityTextBox.Text = "1";
