@@ -222,32 +222,32 @@ namespace norbelix.InvoiceSolution.Data
         }
 
         /// <summary>
-        /// Maps the stored byte to a fee level: 0 is One, 1 is Two, 2 is Three and 3 is Four. Any
-        /// other byte falls back to One.
+        /// Maps the stored byte to a fee level: 0 is NoFee and 1 to 3 are Reminder1 to Reminder3. Any
+        /// other byte falls back to NoFee.
         /// </summary>
         private static CompanySetting.FeeLevel GetReminderFeeLevel(Byte value)
         {
-            var feeLevel = CompanySetting.FeeLevel.One;
+            var feeLevel = CompanySetting.FeeLevel.NoFee;
             switch (value)
             {
                 case 0:
-                    feeLevel = CompanySetting.FeeLevel.One;
+                    feeLevel = CompanySetting.FeeLevel.NoFee;
                     break;
                 case 1:
-                    feeLevel = CompanySetting.FeeLevel.Two;
+                    feeLevel = CompanySetting.FeeLevel.Reminder1;
                     break;
                 case 2:
-                    feeLevel = CompanySetting.FeeLevel.Three;
+                    feeLevel = CompanySetting.FeeLevel.Reminder2;
                     break;
                 case 3:
-                    feeLevel = CompanySetting.FeeLevel.Four;
+                    feeLevel = CompanySetting.FeeLevel.Reminder3;
                     break;
             }
             return feeLevel;
         }
 
         /// <summary>
-        /// Inverse of the byte mapping. For example, Three is stored as 2 and read back as Three.
+        /// Inverse of the byte mapping. For example, Reminder2 is stored as 2 and read back as such.
         /// An enum value outside the four cases is stored as 0.
         /// </summary>
         private static Int32 GetReminderFeeLevel(CompanySetting.FeeLevel value)
@@ -255,16 +255,16 @@ namespace norbelix.InvoiceSolution.Data
             var level = 0;
             switch (value)
             {
-                case CompanySetting.FeeLevel.One:
+                case CompanySetting.FeeLevel.NoFee:
                     level = 0;
                     break;
-                case CompanySetting.FeeLevel.Two:
+                case CompanySetting.FeeLevel.Reminder1:
                     level = 1;
                     break;
-                case CompanySetting.FeeLevel.Three:
+                case CompanySetting.FeeLevel.Reminder2:
                     level = 2;
                     break;
-                case CompanySetting.FeeLevel.Four:
+                case CompanySetting.FeeLevel.Reminder3:
                     level = 3;
                     break;
             }

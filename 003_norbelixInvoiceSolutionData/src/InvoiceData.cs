@@ -1170,13 +1170,13 @@ namespace norbelix.InvoiceSolution.Data
 
                     where = "WHERE InvoiceDate BETWEEN @StartDate AND @EndDate AND IsCredited = 0 AND IsCreditInvoice = 0";
                     break;
-                case SalesSumsDto.InvoiceSelection.InvoicePayDate:
+                case SalesSumsDto.InvoiceSelection.PaidInvoices:
                     where = "WHERE PayDate BETWEEN @StartDate AND @EndDate AND IsCredited = 0 AND IsCreditInvoice = 0";
                     break;
-                case SalesSumsDto.InvoiceSelection.SentNotPaid:
+                case SalesSumsDto.InvoiceSelection.SentInvoices:
                     where = "WHERE InvoiceDate BETWEEN @StartDate AND @EndDate AND IsCredited = 0 AND IsSent = 1 AND IsCreditInvoice = 0";
                     break;
-                case SalesSumsDto.InvoiceSelection.SentNotPaidPast:
+                case SalesSumsDto.InvoiceSelection.UnpaidInvoices:
                     where = "WHERE InvoiceDate BETWEEN @StartDate AND @EndDate AND IsCredited = 0 AND IsSent = 1 AND IsPaid = 0 AND IsCreditInvoice = 0";
                     break;
                 default:

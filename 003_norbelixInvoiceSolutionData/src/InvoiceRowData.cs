@@ -442,21 +442,21 @@ namespace norbelix.InvoiceSolution.Data
             string whereClause;
             switch (selection)
             {
-                case SalesSumsDto.InvoiceSelection.Invoiced:
+                case SalesSumsDto.InvoiceSelection.InvoiceDate:
                     // Credited invoices and credit invoices are both excluded. BETWEEN includes
                     // both ends, so if toDate is midnight, later times on that same day fall
                     // outside the range.
                     whereClause = "WHERE Invoice.InvoiceDate BETWEEN @StartDate AND @EndDate AND Invoice.IsCredited = 0 AND InvoiceRow.Amount IS NOT NULL AND IsCreditInvoice = 0";
                     break;
-                case SalesSumsDto.InvoiceSelection.Paid:
+                case SalesSumsDto.InvoiceSelection.PaidInvoices:
                     // Paid selects by PayDate rather than InvoiceDate, so the date range means
                     // when the invoice was paid.
                     whereClause = "WHERE Invoice.PayDate BETWEEN @StartDate AND @EndDate AND Invoice.IsCredited = 0 AND InvoiceRow.Amount IS NOT NULL AND IsCreditInvoice = 0";
                     break;
-                case SalesSumsDto.InvoiceSelection.Sent:
+                case SalesSumsDto.InvoiceSelection.SentInvoices:
                     whereClause = "WHERE Invoice.InvoiceDate BETWEEN @StartDate AND @EndDate AND Invoice.IsCredited = 0 AND Invoice.IsSent = 1 AND InvoiceRow.Amount IS NOT NULL AND IsCreditInvoice = 0";
                     break;
-                case SalesSumsDto.InvoiceSelection.NotPaidSent:
+                case SalesSumsDto.InvoiceSelection.UnpaidInvoices:
                     // Only invoices that were sent and are still unpaid are included, dated by
                     // InvoiceDate.
                     whereClause = "WHERE Invoice.InvoiceDate BETWEEN @StartDate AND @EndDate AND Invoice.IsCredited = 0 AND Invoice.IsSent = 1 AND Invoice.IsPaid = 0 AND InvoiceRow.Amount IS NOT NULL AND IsCreditInvoice = 0";

@@ -224,25 +224,25 @@ namespace norbelix.InvoiceSolution.Common.Dto{
 		/// for sent, paid and credited, so all three columns change together.
 		/// </summary>
 		private string GetIsSentString(){
-			string isYes = ItemSearchDto.String2;
+			string isYes = Resources.ItemSearchDto.String2;
 			if( isSent ){
-				isYes = ItemSearchDto.String1;
+				isYes = Resources.ItemSearchDto.String1;
 			}
 			return isYes;
 		}
 
 		private string GetIsPaidString(){
-			string isYes = ItemSearchDto.String2;
+			string isYes = Resources.ItemSearchDto.String2;
 			if( isPaid ){
-				isYes = ItemSearchDto.String1;
+				isYes = Resources.ItemSearchDto.String1;
 			}
 			return isYes;
 		}
 
 		private string GetIsCreditedString(){
-			string isYes = ItemSearchDto.String2;
+			string isYes = Resources.ItemSearchDto.String2;
 			if( isCredited ){
-				isYes = ItemSearchDto.String1;
+				isYes = Resources.ItemSearchDto.String1;
 			}
 			return isYes;
 		}

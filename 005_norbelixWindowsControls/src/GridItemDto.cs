@@ -1,0 +1,57 @@
+using System;
+
+namespace norbelix.Windows.Controls
+{
+    /// <summary>
+    /// An item as the invoice grid offers it, with its VAT rate.
+    /// </summary>
+    public class GridItemDto
+    {
+        #region member variables
+        int itemId;
+        string itemName = string.Empty;
+        decimal unitPrice;
+        int vatId;
+        decimal vatValue;
+        #endregion // member variables
+
+        public GridItemDto(int itemId, string itemName, decimal unitPrice, int vatId, decimal vatValue)
+        {
+            this.itemId = itemId;
+            this.itemName = itemName;
+            this.unitPrice = unitPrice;
+            this.vatId = vatId;
+            this.vatValue = vatValue;
+        }
+
+        public int ItemId
+        {
+            get { return itemId; }
+            set { itemId = value; }
+        }
+
+        public string ItemName
+        {
+            get { return itemName; }
+            set { itemName = value; }
+        }
+
+        public decimal UnitPrice
+        {
+            get { return unitPrice; }
+            set { unitPrice = value; }
+        }
+
+        public int VatId
+        {
+            get { return vatId; }
+            set { vatId = value; }
+        }
+
+        public decimal VatValue
+        {
+            get { return vatValue; }
+            set { vatValue = value; }
+        }
+    }
+}

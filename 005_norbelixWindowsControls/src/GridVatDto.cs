@@ -1,0 +1,33 @@
+using System;
+
+namespace norbelix.Windows.Controls
+{
+    /// <summary>
+    /// A VAT rate as the invoice grid offers it.
+    /// </summary>
+    public class GridVatDto
+    {
+        #region member variables
+        int vatId;
+        decimal vatValue;
+        #endregion // member variables
+
+        public GridVatDto(int vatId, decimal vatValue)
+        {
+            this.vatId = vatId;
+            this.vatValue = vatValue;
+        }
+
+        public int VatId
+        {
+            get { return vatId; }
+            set { vatId = value; }
+        }
+
+        public decimal VatValue
+        {
+            get { return vatValue; }
+            set { vatValue = value; }
+        }
+    }
+}
