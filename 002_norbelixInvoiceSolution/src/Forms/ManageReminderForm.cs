@@ -57,7 +57,7 @@ namespace norbelix.InvoiceSolution.Forms
       // resultMenuStrip.ItemClicked and needs the menu to exist.
       CreateContexMenu();
       AddEventHandlers();
-      topMenuToolStrip.Renderer = new ButtonRenderer();
+      topMenuToolStrip.Renderer = new CustomControls.ButtonRenderer();
     }
 
     private void AddEventHandlers()

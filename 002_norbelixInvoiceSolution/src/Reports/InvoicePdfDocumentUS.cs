@@ -156,15 +156,15 @@ namespace norbelix.InvoiceSolution.Reports
             if (logoType != null)
             {
                 int x = DocumentSetting.LogotypeX;
-                int y = DocumentSetting.LogotypeY;
+                int logoY = DocumentSetting.LogotypeY;
                 // A text logotype ignores the configured offsets and is drawn at the fixed corner
                 // position.
                 if (!DocumentSetting.LogotypeIsImage)
                 {
                     x = 0;
-                    y = 0;
+                    logoY = 0;
                 }
-                gWrapper.DrawImage(logoType, outerLeftMargin + x, 47 + y);
+                gWrapper.DrawImage(logoType, outerLeftMargin + x, 47 + logoY);
             }
 
             //Invoice information left.
