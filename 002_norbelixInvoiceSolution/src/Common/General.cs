@@ -438,6 +438,9 @@ namespace norbelix.InvoiceSolution.Common
                               Text = text
                           })
             {
+                // Mono lays the text out only once the box has a handle, and counts lines from 1.
+                IntPtr handle = txt.Handle;
+                charLine = txt.GetLineFromCharIndex(0);
                 for (int i = 0; i < textLength; i++)
                 {
                     var linePrevious = charLine;
