@@ -382,14 +382,14 @@ namespace norbelix.InvoiceSolution.Forms
             // dueDateLabel
             // 
             this.dueDateLabel.AutoSize = true;
-            this.dueDateLabel.Location = new System.Drawing.Point(190, 68);
+            this.dueDateLabel.Location = new System.Drawing.Point(215, 68);
             this.dueDateLabel.Name = "dueDateLabel";
             this.dueDateLabel.TabIndex = 19;
             this.dueDateLabel.Text = "Due date:";
             // 
             // dueDateTimePicker
             // 
-            this.dueDateTimePicker.Location = new System.Drawing.Point(190, 84);
+            this.dueDateTimePicker.Location = new System.Drawing.Point(215, 84);
             this.dueDateTimePicker.Name = "dueDateTimePicker";
             this.dueDateTimePicker.Size = new System.Drawing.Size(100, 20);
             this.dueDateTimePicker.TabIndex = 20;

@@ -191,7 +191,10 @@ namespace norbelix.InvoiceSolution.Forms
             this.vatComboBox.DataSource = list;
             this.vatComboBox.ValueMember = "VatId";
             this.vatComboBox.DisplayMember = "VatToString";
-            this.vatComboBox.SelectedValue = vatId ?? -1;
+            if (vatId != null)
+            {
+                this.vatComboBox.SelectedValue = vatId;
+            }
             this.vatComboBox.SelectedIndexChanged += this.Row_Changed;
         }
 
