@@ -1,5 +1,4 @@
 using System;
-using System.Windows;
 using System.Data.SqlServerCe;
 using System.Data;
 using norbelix.InvoiceSolution.Common;

@@ -5,7 +5,6 @@ using System.Data.SqlServerCe;
 using norbelix.InvoiceSolution.Common;
 using System.Data;
 using norbelix.InvoiceSolution.Common.Dto;
-using System.Windows;
 
 namespace norbelix.InvoiceSolution.Data
 {
