@@ -617,10 +617,10 @@ SalesSumsDto.InvoiceSelection selection) {
       // list with no total line.
       if (tmpList.Count > 0) {
         switch (sortOrder) {
-          case SalesSumsDto.SortOrder.Ascending:
+          case SalesSumsDto.SortOrder.TotalSum:
             tmpList.Sort();
             break;
-          case SalesSumsDto.SortOrder.Descending:
+          case SalesSumsDto.SortOrder.InvoiceName:
             tmpList.Sort(new Comparison<SalesSumsDto>(SalesSumsDto.CompareBySpecification)); break;
         }
         tmpList.Insert(0, totalDto); //add the total dto
@@ -680,10 +680,10 @@ SalesSumsDto.InvoiceSelection selection) {
         }
 
         switch (sortOrder) {
-          case SalesSumsDto.SortOrder.Ascending:
+          case SalesSumsDto.SortOrder.TotalSum:
             tmpList.Sort();
             break;
-          case SalesSumsDto.SortOrder.Descending:
+          case SalesSumsDto.SortOrder.InvoiceName:
             tmpList.Sort(new Comparison<SalesSumsDto>(SalesSumsDto.CompareBySpecification)); break;
         }
         if (missingItemDto != null) {
@@ -724,10 +724,10 @@ SalesSumsDto.InvoiceSelection selection) {
 
       if (tmpList.Count > 0) {
         switch (sortOrder) {
-          case SalesSumsDto.SortOrder.Ascending:
+          case SalesSumsDto.SortOrder.TotalSum:
             tmpList.Sort();
             break;
-          case SalesSumsDto.SortOrder.Descending:
+          case SalesSumsDto.SortOrder.InvoiceName:
             tmpList.Sort(new Comparison<SalesSumsDto>(SalesSumsDto.CompareBySpecification)); break;
         }
 

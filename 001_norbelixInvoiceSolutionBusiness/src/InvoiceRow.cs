@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using norbelix.InvoiceSolution.Common;
 using norbelix.InvoiceSolution.Common.Dto;
-using norbelix.InvoiceSolution.Common.PublicGeneral;
+using static norbelix.InvoiceSolution.Common.PublicGeneral;
 using norbelix.InvoiceSolution.Data;
 using System.Data.SqlServerCe;
 

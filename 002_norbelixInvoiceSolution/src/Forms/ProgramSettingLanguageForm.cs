@@ -102,7 +102,7 @@ namespace norbelix.InvoiceSolution.Forms
 
             switch (PublicGeneral.CurrentTaxName)
             {
-                case PublicGeneral.TaxName.VAT:
+                case PublicGeneral.TaxName.Vat:
                     taxName = @"Value Added Tax (VAT)";
                     break;
                 case PublicGeneral.TaxName.SalesTax:

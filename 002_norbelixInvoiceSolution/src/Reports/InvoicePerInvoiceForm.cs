@@ -75,10 +75,10 @@ namespace norbelix.InvoiceSolution.Reports
             var sorOrd = (SortOrder)norbelix.InvoiceSolution.Properties.Settings.Default.InvoicePerInvoiceSortOrder;
             switch (invSel)
             {
-                case InvoiceSelection.All: this.allRadioButton.Checked = true; break;
-                case InvoiceSelection.Paid: this.paidRadioButton.Checked = true; break;
-                case InvoiceSelection.Entered: this.enteredRadioButton.Checked = true; break;
-                case InvoiceSelection.EnteredNotPaid: this.enteredNotPaidRadioButton.Checked = true; break;
+                case InvoiceSelection.InvoiceDate: this.allRadioButton.Checked = true; break;
+                case InvoiceSelection.PaidInvoices: this.paidRadioButton.Checked = true; break;
+                case InvoiceSelection.SentInvoices: this.enteredRadioButton.Checked = true; break;
+                case InvoiceSelection.UnpaidInvoices: this.enteredNotPaidRadioButton.Checked = true; break;
             }
             switch (sorOrd)
             {
@@ -143,25 +143,25 @@ namespace norbelix.InvoiceSolution.Reports
         private void AllRadioButton_CheckedChanged(Object sender, EventArgs e)
         {
             if ((sender as RadioButton).Checked)
-                this.invoiceSelection = InvoiceSelection.All;
+                this.invoiceSelection = InvoiceSelection.InvoiceDate;
         }
 
         private void PaidRadioButton_CheckedChanged(Object sender, EventArgs e)
         {
             if ((sender as RadioButton).Checked)
-                this.invoiceSelection = InvoiceSelection.Paid;
+                this.invoiceSelection = InvoiceSelection.PaidInvoices;
         }
 
         private void EnteredRadioButton_CheckedChanged(Object sender, EventArgs e)
         {
             if ((sender as RadioButton).Checked)
-                this.invoiceSelection = InvoiceSelection.Entered;
+                this.invoiceSelection = InvoiceSelection.SentInvoices;
         }
 
         private void EnteredNotPaidRadioButton_CheckedChanged(Object sender, EventArgs e)
         {
             if ((sender as RadioButton).Checked)
-                this.invoiceSelection = InvoiceSelection.EnteredNotPaid;
+                this.invoiceSelection = InvoiceSelection.UnpaidInvoices;
         }
 
         /// <summary>
@@ -174,19 +174,19 @@ namespace norbelix.InvoiceSolution.Reports
             String invoiceSelectionText = InvoicePerInvoiceFormResources.String15;
             switch (this.invoiceSelection)
             {
-                case InvoiceSelection.All:
+                case InvoiceSelection.InvoiceDate:
                     invoiceSelectionText += this.allRadioButton.Text;
                     break;
 
-                case InvoiceSelection.Paid:
+                case InvoiceSelection.PaidInvoices:
                     invoiceSelectionText += this.paidRadioButton.Text;
                     break;
 
-                case InvoiceSelection.Entered:
+                case InvoiceSelection.SentInvoices:
                     invoiceSelectionText += this.enteredRadioButton.Text;
                     break;
 
-                case InvoiceSelection.EnteredNotPaid:
+                case InvoiceSelection.UnpaidInvoices:
                     invoiceSelectionText += this.enteredNotPaidRadioButton.Text;
                     break;
             }

@@ -60,30 +60,30 @@ namespace norbelix.InvoiceSolution.Reports
 
             switch (selection)
             {
-                case InvoiceSelection.All:
+                case InvoiceSelection.InvoiceDate:
                     allRadioButton.Checked = true;
                     break;
 
-                case InvoiceSelection.Paid:
+                case InvoiceSelection.PaidInvoices:
                     paidRadioButton.Checked = true;
                     break;
 
-                case InvoiceSelection.Entered:
+                case InvoiceSelection.SentInvoices:
                     enteredRadioButton.Checked = true;
                     break;
 
-                case InvoiceSelection.EnteredNotPaid:
+                case InvoiceSelection.UnpaidInvoices:
                     enteredNotPaidRadioButton.Checked = true;
                     break;
             }
 
             switch (order)
             {
-                case SortOrder.Sale:
+                case SortOrder.TotalSum:
                     saleSortRadioButton.Checked = true;
                     break;
 
-                case SortOrder.Title:
+                case SortOrder.InvoiceName:
                     nameSortRadioButton.Checked = true;
                     break;
             }
@@ -210,7 +210,7 @@ namespace norbelix.InvoiceSolution.Reports
         {
             if ((sender as RadioButton).Checked)
             {
-                sortOrder = SortOrder.Title;
+                sortOrder = SortOrder.InvoiceName;
             }
         }
 
@@ -218,7 +218,7 @@ namespace norbelix.InvoiceSolution.Reports
         {
             if ((sender as RadioButton).Checked)
             {
-                sortOrder = SortOrder.Sale;
+                sortOrder = SortOrder.TotalSum;
             }
         }
 
@@ -226,7 +226,7 @@ namespace norbelix.InvoiceSolution.Reports
         {
             if ((sender as RadioButton).Checked)
             {
-                invoiceSelection = InvoiceSelection.All;
+                invoiceSelection = InvoiceSelection.InvoiceDate;
             }
         }
 
@@ -234,7 +234,7 @@ namespace norbelix.InvoiceSolution.Reports
         {
             if ((sender as RadioButton).Checked)
             {
-                invoiceSelection = InvoiceSelection.Paid;
+                invoiceSelection = InvoiceSelection.PaidInvoices;
             }
         }
 
@@ -242,7 +242,7 @@ namespace norbelix.InvoiceSolution.Reports
         {
             if ((sender as RadioButton).Checked)
             {
-                invoiceSelection = InvoiceSelection.Entered;
+                invoiceSelection = InvoiceSelection.SentInvoices;
             }
         }
 
@@ -250,7 +250,7 @@ namespace norbelix.InvoiceSolution.Reports
         {
             if ((sender as RadioButton).Checked)
             {
-                invoiceSelection = InvoiceSelection.EnteredNotPaid;
+                invoiceSelection = InvoiceSelection.UnpaidInvoices;
             }
         }
 
@@ -264,19 +264,19 @@ namespace norbelix.InvoiceSolution.Reports
 
             switch (invoiceSelection)
             {
-                case InvoiceSelection.All:
+                case InvoiceSelection.InvoiceDate:
                     invoiceSelectionText += allRadioButton.Text;
                     break;
 
-                case InvoiceSelection.Paid:
+                case InvoiceSelection.PaidInvoices:
                     invoiceSelectionText += paidRadioButton.Text;
                     break;
 
-                case InvoiceSelection.Entered:
+                case InvoiceSelection.SentInvoices:
                     invoiceSelectionText += enteredRadioButton.Text;
                     break;
 
-                case InvoiceSelection.EnteredNotPaid:
+                case InvoiceSelection.UnpaidInvoices:
                     invoiceSelectionText += enteredNotPaidRadioButton.Text;
                     break;
             }
