@@ -249,12 +249,11 @@ namespace norbelix.InvoiceSolution.Common{
 
 		#region calculation
 		/// <summary>
-		/// What to add to a sum to get the amount to pay: whole units for SEK, otherwise cents.
+		/// What to add to a sum to get the amount to pay: whole kronor in Sweden, otherwise cents.
 		/// Halves round away from zero, so a credit invoice rounds as the invoice it credits.
 		/// </summary>
 		public static decimal GetRoundAmount( decimal sum, bool isCredit ){
-			int decimals = new RegionInfo( GetCulture() ).ISOCurrencySymbol == "SEK" ? 0 : 2;
-			decimal factor = decimals == 0 ? 1 : 100;
+			decimal factor = GetCulture().EndsWith( "-SE" ) ? 1 : 100;
 			decimal rounded = isCredit ? Math.Ceiling( sum * factor - 0.5m ) : Math.Floor( sum * factor + 0.5m );
 			return rounded / factor - sum;
 		}
