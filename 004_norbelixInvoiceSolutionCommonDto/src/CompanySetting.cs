@@ -7,7 +7,7 @@ namespace norbelix.InvoiceSolution.Common{
 	public static class CompanySetting
 	{
 		/// <summary>
-		/// Whether reminders carry a fee, stored as 0 to 3.
+		/// From which reminder on a fee is charged (none, 1, 2 or 3), stored as 0 to 3.
 		/// </summary>
 		public enum FeeLevel{ NoFee, Reminder1, Reminder2, Reminder3 }
 

@@ -1,5 +1,4 @@
 using System;
-using norbelix.InvoiceSolution.Common;
 
 namespace norbelix.InvoiceSolution.Common.Dto{
 	/// <summary>

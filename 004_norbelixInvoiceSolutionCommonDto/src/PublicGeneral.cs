@@ -71,10 +71,10 @@ namespace norbelix.InvoiceSolution.Common{
 		}
 
 		/// <summary>
-		/// "sv-SE" when the user interface language is Swedish, otherwise "en-US".
+		/// The name of the user interface culture, e.g. "sv-SE" or "en-US".
 		/// </summary>
 		public static string CurrentUICulture{
-			get{ return Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "sv" ? "sv-SE" : "en-US"; }
+			get{ return Thread.CurrentThread.CurrentUICulture.Name; }
 		}
 
 		/// <summary>

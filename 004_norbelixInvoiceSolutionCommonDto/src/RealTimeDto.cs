@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using norbelix.InvoiceSolution.Common;
 
 namespace norbelix.InvoiceSolution.Common.Dto{
 	/// <summary>
