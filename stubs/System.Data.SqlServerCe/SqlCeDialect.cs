@@ -82,8 +82,9 @@ namespace System.Data.SqlServerCe
         }
 
         /// <summary>
-        /// SQL Server Compact SQL to SQLite, string literals left as they are except a date in the
-        /// current culture's short format, which becomes the stored form. Collects parameter names.
+        /// SQL Server Compact SQL to SQLite. String literals stay as they are except a number, which
+        /// is compared as a number even with a computed column, and a date in the current culture's
+        /// short format, which becomes the stored form. Collects parameter names.
         /// </summary>
         private static string Translate(SqlCeConnection connection, string sql, List<string> names)
         {
@@ -92,7 +93,8 @@ namespace System.Data.SqlServerCe
             {
                 DateTime date;
                 string value = m.Value.Substring(1, m.Value.Length - 2);
-                literals.Add(DateTime.TryParseExact(value, CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentCulture, DateTimeStyles.None, out date)
+                literals.Add(Regex.IsMatch(value, @"^-?(0|[1-9]\d*)(\.\d+)?$") ? value
+                    : DateTime.TryParseExact(value, CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern, CultureInfo.CurrentCulture, DateTimeStyles.None, out date)
                     ? "'" + date.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + "'" : m.Value);
                 return "\u0001" + (literals.Count - 1) + "\u0002";
             });
