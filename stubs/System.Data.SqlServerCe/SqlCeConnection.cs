@@ -68,7 +68,7 @@ namespace System.Data.SqlServerCe
             }
             catch (SqliteException exception)
             {
-                throw new SqlCeException("The database file cannot be found. Check the path to the database. [ Data Source = " + path + " ]", exception);
+                throw new SqlCeException(File.Exists(path) ? exception.Message : "The database file cannot be found. Check the path to the database. [ Data Source = " + path + " ]", exception);
             }
             Inner = connection;
             SqlCeDialect.Run(this, "PRAGMA foreign_keys = ON");

@@ -211,7 +211,7 @@ namespace System.Data.SqlServerCe
         /// </summary>
         private static void EditTable(SqlCeConnection connection, string table, Action<List<string>> edit)
         {
-            SqlCeDataReader reader = Raw(connection, "SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @p0", table);
+            SqlCeDataReader reader = Raw(connection, "SELECT sql FROM sqlite_master WHERE type = 'table' AND name = @p0 COLLATE NOCASE", table);
             if (!reader.Read())
             {
                 throw new SqlCeException("The specified table does not exist. [ " + table + " ]");
@@ -223,7 +223,7 @@ namespace System.Data.SqlServerCe
             long version = Count(connection, "PRAGMA schema_version");
             Raw(connection, "SAVEPOINT alter_table");
             Raw(connection, "PRAGMA writable_schema = ON");
-            Raw(connection, "UPDATE sqlite_master SET sql = @p0 WHERE type = 'table' AND name = @p1", sql.Substring(0, open + 1) + string.Join(", ", items) + ")", table);
+            Raw(connection, "UPDATE sqlite_master SET sql = @p0 WHERE type = 'table' AND name = @p1 COLLATE NOCASE", sql.Substring(0, open + 1) + string.Join(", ", items) + ")", table);
             Raw(connection, "PRAGMA schema_version = " + (version + 1));
             Raw(connection, "PRAGMA writable_schema = OFF");
             Raw(connection, "RELEASE alter_table");
