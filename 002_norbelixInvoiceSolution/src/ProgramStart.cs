@@ -81,10 +81,10 @@ namespace norbelix.InvoiceSolution
                         break;
                     // Demo is the only status whose dialog result decides retVal; a licence
                     // entered in that dialog turns the start back into a normal one.
-                    case LocalData.Licence.LicenceStatus.Demo://Also when there is no Licence
+                    case LocalData.Licence.LicenceStatus.None://Also when there is no Licence
                         retVal = DisplayDialogDemo(todayDate);
                         break;
-                    case LocalData.Licence.LicenceStatus.Valid:
+                    case LocalData.Licence.LicenceStatus.Active:
                         break;
                 }
 
@@ -185,7 +185,7 @@ namespace norbelix.InvoiceSolution
             
             // The status is read again because the dialog may have entered or renewed a licence.
             licenceDto = iso.GetLicenceStatus(todayDate);
-            if (licenceDto.LicenceStatus == LocalData.Licence.LicenceStatus.Valid)
+            if (licenceDto.LicenceStatus == LocalData.Licence.LicenceStatus.Active)
             {
                 ProgramSetting.LicenceTable = iso.GetLicensesUserStyle(false);
             }
@@ -202,7 +202,7 @@ namespace norbelix.InvoiceSolution
             dialog.DisplayDialog(true);//Always true
 
             LicenceDto licenceDto = iso.GetLicenceStatus(todayDate);
-            if (licenceDto.LicenceStatus == LocalData.Licence.LicenceStatus.Valid)
+            if (licenceDto.LicenceStatus == LocalData.Licence.LicenceStatus.Active)
             {
                 ProgramSetting.LicenceTable = iso.GetLicensesUserStyle(false);
                 PublicGeneral.IsDemo = false;
@@ -235,7 +235,7 @@ namespace norbelix.InvoiceSolution
             licenceDto = licenceStore.GetLicenceStatus(todayDate);
             // A licence entered in the dialog overrides the demo outcome, even when the demo has
             // expired.
-            if (licenceDto.LicenceStatus == LocalData.Licence.LicenceStatus.Valid)
+            if (licenceDto.LicenceStatus == LocalData.Licence.LicenceStatus.Active)
             {
                 ProgramSetting.LicenceTable = licenceStore.GetLicensesUserStyle(false);
                 PublicGeneral.IsDemo = false;
@@ -321,7 +321,7 @@ namespace norbelix.InvoiceSolution
             
             switch (licenceStatus)
             {
-                case LocalData.Licence.LicenceStatus.Valid://No Renew wanted continue with licence key
+                case LocalData.Licence.LicenceStatus.Active://No Renew wanted continue with licence key
                     ProgramSetting.LicenceTable = iso.GetLicensesUserStyle(false);
                     break;
                 case LocalData.Licence.LicenceStatus.Expiring:
@@ -330,12 +330,12 @@ namespace norbelix.InvoiceSolution
                     // and no reminder dialog appears.
                     if (!Properties.Settings.Default.LicenceRenewForm)
                     {
-                        licenceStatus = LocalData.Licence.LicenceStatus.Valid;
+                        licenceStatus = LocalData.Licence.LicenceStatus.Active;
                     }
                     break;
                 case LocalData.Licence.LicenceStatus.Expired:
                     break;
-                case LocalData.Licence.LicenceStatus.Demo:
+                case LocalData.Licence.LicenceStatus.None:
                     break;
             }
             return licenceStatus;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using norbelix.InvoiceSolution.Business.Interfaces;
 using norbelix.InvoiceSolution.Common;
 using norbelix.InvoiceSolution.Common.Dto;
 using norbelix.InvoiceSolution.CustomControls;

@@ -693,7 +693,7 @@ namespace norbelix.InvoiceSolution.Forms
 
 		/// <summary>
 		/// Every help item follows this pattern. Any failure to start the resource target shows the
-		/// String12a message. The WPF override cursor is always cleared afterwards.
+		/// String12a message. The cursor is always reset afterwards.
 		/// </summary>
 		private void CreateYourFirstInvoiceHelpMenuItem_Click(object sender, EventArgs e)
 		{
@@ -707,7 +707,7 @@ namespace norbelix.InvoiceSolution.Forms
 			}
 			finally
 			{
-				System.Windows.Input.Mouse.OverrideCursor = null;
+				Cursor.Current = Cursors.Default;
 			}
 		}
 
@@ -723,7 +723,7 @@ namespace norbelix.InvoiceSolution.Forms
 			}
 			finally
 			{
-				System.Windows.Input.Mouse.OverrideCursor = null;
+				Cursor.Current = Cursors.Default;
 			}
 		}
 
@@ -739,7 +739,7 @@ namespace norbelix.InvoiceSolution.Forms
 			}
 			finally
 			{
-				System.Windows.Input.Mouse.OverrideCursor = null;
+				Cursor.Current = Cursors.Default;
 			}
 		}
 
@@ -755,7 +755,7 @@ namespace norbelix.InvoiceSolution.Forms
 			}
 			finally
 			{
-				System.Windows.Input.Mouse.OverrideCursor = null;
+				Cursor.Current = Cursors.Default;
 			}
 		}
 
@@ -771,7 +771,7 @@ namespace norbelix.InvoiceSolution.Forms
 			}
 			finally
 			{
-				System.Windows.Input.Mouse.OverrideCursor = null;
+				Cursor.Current = Cursors.Default;
 			}
 		}
 
@@ -787,7 +787,7 @@ namespace norbelix.InvoiceSolution.Forms
 			}
 			finally
 			{
-				System.Windows.Input.Mouse.OverrideCursor = null;
+				Cursor.Current = Cursors.Default;
 			}
 		}
 
@@ -803,7 +803,7 @@ namespace norbelix.InvoiceSolution.Forms
 			}
 			finally
 			{
-				System.Windows.Input.Mouse.OverrideCursor = null;
+				Cursor.Current = Cursors.Default;
 			}
 		}
 
@@ -819,7 +819,7 @@ namespace norbelix.InvoiceSolution.Forms
 			}
 			finally
 			{
-				System.Windows.Input.Mouse.OverrideCursor = null;
+				Cursor.Current = Cursors.Default;
 			}
 		}
 

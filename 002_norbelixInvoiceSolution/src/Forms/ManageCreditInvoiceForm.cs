@@ -5,7 +5,6 @@ using System.Collections.Generic;
 
 using norbelix.InvoiceSolution.Business;
 using norbelix.InvoiceSolution.Common;
-using norbelix.InvoiceSolution.Common.ApplicationLayerEx;
 using norbelix.InvoiceSolution.Common.Dto;
 using Label = System.Windows.Forms.Label;
 using ComboBox = System.Windows.Forms.ComboBox;

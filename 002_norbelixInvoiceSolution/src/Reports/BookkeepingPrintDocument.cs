@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Drawing.Printing;
 
 using norbelix.InvoiceSolution.Common;
-using norbelix.InvoiceSolution.Common.Yaml;
 using norbelix.InvoiceSolution.Common.Dto;
 using norbelix.InvoiceSolution.Common.Resources;
 using norbelix.InvoiceSolution.Data;

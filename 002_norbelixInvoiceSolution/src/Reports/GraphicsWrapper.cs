@@ -7,7 +7,6 @@ namespace norbelix.InvoiceSolution.Reports
     using PdfSharp.Drawing;
 
     using norbelix.InvoiceSolution.Common;
-    using norbelix.InvoiceSolution.Common.Data;
 
     #endregion
 

@@ -12,8 +12,6 @@ namespace norbelix.InvoiceSolution.Reports
     using PdfSharp.Pdf;
 
     using norbelix.InvoiceSolution.Common;
-    using norbelix.InvoiceSolution.Common.Collections;
-    using norbelix.InvoiceSolution.Common.Data;
     using norbelix.InvoiceSolution.Common.Dto;
     using norbelix.InvoiceSolution.Reports.Resources;
     using norbelix.InvoiceSolution.Common.Resources;
