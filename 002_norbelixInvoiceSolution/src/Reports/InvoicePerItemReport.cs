@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using norbelix.InvoiceSolution.Base;
 using norbelix.InvoiceSolution.Common;
 using norbelix.InvoiceSolution.Common.Dto;
+using norbelix.InvoiceSolution.Common.ModalForms;
 using norbelix.InvoiceSolution.Reports.Forms;
 
 using PdfSharp.Drawing;
