@@ -71,10 +71,10 @@ namespace norbelix.InvoiceSolution.Common{
 		}
 
 		/// <summary>
-		/// "sv-SE" when the user interface language is Swedish, otherwise "en-US".
+		/// The name of the user interface culture, e.g. "sv-SE" or "en-US".
 		/// </summary>
 		public static string CurrentUICulture{
-			get{ return Thread.CurrentThread.CurrentUICulture.TwoLetterISOLanguageName == "sv" ? "sv-SE" : "en-US"; }
+			get{ return Thread.CurrentThread.CurrentUICulture.Name; }
 		}
 
 		/// <summary>
@@ -249,12 +249,11 @@ namespace norbelix.InvoiceSolution.Common{
 
 		#region calculation
 		/// <summary>
-		/// What to add to a sum to get the amount to pay: whole units for SEK, otherwise cents.
+		/// What to add to a sum to get the amount to pay: whole kronor in Sweden, otherwise cents.
 		/// Halves round away from zero, so a credit invoice rounds as the invoice it credits.
 		/// </summary>
 		public static decimal GetRoundAmount( decimal sum, bool isCredit ){
-			int decimals = new RegionInfo( GetCulture() ).ISOCurrencySymbol == "SEK" ? 0 : 2;
-			decimal factor = decimals == 0 ? 1 : 100;
+			decimal factor = GetCulture().EndsWith( "-SE" ) ? 1 : 100;
 			decimal rounded = isCredit ? Math.Ceiling( sum * factor - 0.5m ) : Math.Floor( sum * factor + 0.5m );
 			return rounded / factor - sum;
 		}
