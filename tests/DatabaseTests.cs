@@ -19,7 +19,7 @@ public class DatabaseTests
     /// <summary>
     /// Creates the seed in a new folder as the install step does and points the program at it.
     /// </summary>
-    private static void UseNewSeed()
+    internal static void UseNewSeed()
     {
         string folder = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
         Directory.CreateDirectory(folder);

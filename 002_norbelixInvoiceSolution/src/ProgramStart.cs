@@ -116,7 +116,7 @@ namespace norbelix.InvoiceSolution
                 {
                     // Runs on every successful path, after any company login, so the titles belong
                     // to the company chosen there.
-                    Title.CreateTitles(1);//Standard language
+                    Title.CreateTitles(PublicGeneral.CompanyId);//Standard language
                 }
 
                 return retVal;

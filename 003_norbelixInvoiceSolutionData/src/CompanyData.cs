@@ -120,6 +120,10 @@ namespace norbelix.InvoiceSolution.Data
                 try
                 {
                     SqlCeCommand command = connection.CreateCommand();
+                    command.Transaction = transaction;
+                    command.CommandText = "DELETE FROM Reminder WHERE InvoiceId IN (SELECT InvoiceId FROM Invoice WHERE CompanyId = @CompanyId)";
+                    command.Parameters.AddWithValue("@CompanyId", companyId);
+                    command.ExecuteNonQuery();
                     command.CommandText = "SELECT InvoiceId FROM Invoice WHERE CompanyId = " + companyId.ToString();
                     command.Transaction = transaction;
                     command.Prepare();
