@@ -362,6 +362,15 @@ namespace norbelix.InvoiceSolution.Forms
             return 0;
         }
 
+        /// <summary>
+        /// Text for a row field, without group separators so that it reads back as the same
+        /// number; zero is left empty.
+        /// </summary>
+        private static string ToText(decimal value)
+        {
+            return value == 0 ? string.Empty : Decimal.Round(value, 2).ToString();
+        }
+
         private static decimal ToDecimal(string text)
         {
             decimal value;
@@ -571,7 +580,7 @@ namespace norbelix.InvoiceSolution.Forms
             decimal unitPrice = ToDecimal(this.unitPriceTextBox.Text);
             if (quantity != 0 && unitPrice != 0 && (sender == this.quantityTextBox || sender == this.unitPriceTextBox))
             {
-                this.amountTextBox.Text = PublicGeneral.ToCurrencyNumberString(Decimal.Round(quantity * unitPrice, 2));
+                this.amountTextBox.Text = ToText(quantity * unitPrice);
             }
         }
 
@@ -589,7 +598,7 @@ namespace norbelix.InvoiceSolution.Forms
             {
                 this.quantityTextBox.Text = "1";
             }
-            this.unitPriceTextBox.Text = PublicGeneral.ToCurrencyNumberString(item.UnitPrice);
+            this.unitPriceTextBox.Text = ToText(item.UnitPrice);
         }
 
         private void RowsListView_SelectedIndexChanged(object sender, EventArgs e)
@@ -607,9 +616,9 @@ namespace norbelix.InvoiceSolution.Forms
                 this.itemComboBox.SelectedIndex = 0;
             }
             this.rowTextBox.Text = row.Text;
-            this.quantityTextBox.Text = row.Quantity == 0 ? string.Empty : PublicGeneral.ToCurrencyNumberString(row.Quantity);
-            this.unitPriceTextBox.Text = row.UnitPrice == 0 ? string.Empty : PublicGeneral.ToCurrencyNumberString(row.UnitPrice);
-            this.amountTextBox.Text = row.Amount == 0 ? string.Empty : PublicGeneral.ToCurrencyNumberString(row.Amount);
+            this.quantityTextBox.Text = ToText(row.Quantity);
+            this.unitPriceTextBox.Text = ToText(row.UnitPrice);
+            this.amountTextBox.Text = ToText(row.Amount);
             this.vatComboBox.SelectedValue = row.GridVatDto.VatId;
             this.rotCheckBox.Checked = row.IsRot;
             this.isLoadState = false;
