@@ -134,7 +134,7 @@ namespace norbelix.InvoiceSolution.Forms
         {
             this.isLoadState = true;
 
-            int daysNet = (dto.DueDate - dto.InvoiceDate).Days;
+            int daysNet = dto.DaysNet;
             dto.InvoiceId = 0;
             dto.InvoiceNo = 0;
             dto.InvoiceDate = DateTime.Now.Date;
@@ -173,7 +173,8 @@ namespace norbelix.InvoiceSolution.Forms
             this.Fill(Invoice.Get(dto.InvoiceId));
             this.Show();
             this.isLoadState = false;
-            RefreshForms.UpdateInvoiceSearch(dto.InvoiceId);
+            //  The credited invoice has changed in the lists.
+            RefreshForms.UpdateInvoiceSearch(dto.OriginId);
         }
 
         public void Cancel()
@@ -264,12 +265,13 @@ namespace norbelix.InvoiceSolution.Forms
             this.address1TextBox.Text = dto.Address1;
             this.address2TextBox.Text = dto.Address2;
             this.address3TextBox.Text = dto.Address3;
+            this.invoiceNoTextBox.ForeColor = SystemColors.WindowText;
             this.invoiceNoTextBox.Text = dto.InvoiceNo == 0 ? string.Empty : dto.InvoiceNo.ToString();
             General.ShowGrayedOutTextInControl(this.invoiceNoTextBox, this.invoiceNoDefaultText);
             this.titleComboBox.Text = dto.Title;
             this.invoiceDateTimePicker.Value = dto.InvoiceDate;
             this.dueDateTimePicker.Value = dto.DueDate;
-            this.termsTextBox.Text = (dto.DueDate - dto.InvoiceDate).Days.ToString();
+            this.termsTextBox.Text = dto.DaysNet.ToString();
             this.ourRefTextBox.Text = dto.OurRef;
             this.yourRefTextBox.Text = dto.YourRef;
             this.freeTextBox.Text = dto.FreeText;
