@@ -403,7 +403,7 @@ namespace norbelix.InvoiceSolution.Forms
             this.CreateFreeTextBox();
             this.MdiParent = PublicGeneral.MdiParent;
 
-            this.topMenuToolStrip.Renderer = new ButtonRenderer();
+            this.topMenuToolStrip.Renderer = new CustomControls.ButtonRenderer();
         }
 
         private void FillForm()
