@@ -201,6 +201,208 @@ namespace norbelix.InvoiceSolution.Properties {
         
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int InvoicePerCustomerSelection {
+            get {
+                return ((int)(this["InvoicePerCustomerSelection"]));
+            }
+            set {
+                this["InvoicePerCustomerSelection"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int InvoicePerCustomerSortOrder {
+            get {
+                return ((int)(this["InvoicePerCustomerSortOrder"]));
+            }
+            set {
+                this["InvoicePerCustomerSortOrder"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime InvoicePerCustomerFromDate {
+            get {
+                return ((global::System.DateTime)(this["InvoicePerCustomerFromDate"]));
+            }
+            set {
+                this["InvoicePerCustomerFromDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime InvoicePerCustomerToDate {
+            get {
+                return ((global::System.DateTime)(this["InvoicePerCustomerToDate"]));
+            }
+            set {
+                this["InvoicePerCustomerToDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int PeriodSelection {
+            get {
+                return ((int)(this["PeriodSelection"]));
+            }
+            set {
+                this["PeriodSelection"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime PeriodFromDate {
+            get {
+                return ((global::System.DateTime)(this["PeriodFromDate"]));
+            }
+            set {
+                this["PeriodFromDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime PeriodToDate {
+            get {
+                return ((global::System.DateTime)(this["PeriodToDate"]));
+            }
+            set {
+                this["PeriodToDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int PeriodCustomerSelection {
+            get {
+                return ((int)(this["PeriodCustomerSelection"]));
+            }
+            set {
+                this["PeriodCustomerSelection"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime PeriodCustomerFromDate {
+            get {
+                return ((global::System.DateTime)(this["PeriodCustomerFromDate"]));
+            }
+            set {
+                this["PeriodCustomerFromDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime PeriodCustomerToDate {
+            get {
+                return ((global::System.DateTime)(this["PeriodCustomerToDate"]));
+            }
+            set {
+                this["PeriodCustomerToDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("0")]
+        public int PeriodItemSelection {
+            get {
+                return ((int)(this["PeriodItemSelection"]));
+            }
+            set {
+                this["PeriodItemSelection"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime PeriodItemFromDate {
+            get {
+                return ((global::System.DateTime)(this["PeriodItemFromDate"]));
+            }
+            set {
+                this["PeriodItemFromDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime PeriodItemToDate {
+            get {
+                return ((global::System.DateTime)(this["PeriodItemToDate"]));
+            }
+            set {
+                this["PeriodItemToDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("False")]
+        public bool BookkeepingReportAll {
+            get {
+                return ((bool)(this["BookkeepingReportAll"]));
+            }
+            set {
+                this["BookkeepingReportAll"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime BookkeepingReportFromDate {
+            get {
+                return ((global::System.DateTime)(this["BookkeepingReportFromDate"]));
+            }
+            set {
+                this["BookkeepingReportFromDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
+        [global::System.Configuration.SettingsSerializeAsAttribute(global::System.Configuration.SettingsSerializeAs.Xml)]
+        public global::System.DateTime BookkeepingReportToDate {
+            get {
+                return ((global::System.DateTime)(this["BookkeepingReportToDate"]));
+            }
+            set {
+                this["BookkeepingReportToDate"] = value;
+            }
+        }
+        
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("1")]
         public int InvoiceSearch0 {
             get {
