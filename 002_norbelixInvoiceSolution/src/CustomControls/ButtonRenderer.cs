@@ -40,7 +40,8 @@ namespace norbelix.InvoiceSolution.CustomControls
                 button.AutoSize = true;
                 button.BackColor = Color.Transparent;
                 button.Overflow = ToolStripItemOverflow.Never;
-                button.TextImageRelation = TextImageRelation.Overlay;
+                // Under Mono every set repaints, even to the same value, so it is set only once.
+                if (button.TextImageRelation != TextImageRelation.Overlay) button.TextImageRelation = TextImageRelation.Overlay;
 
                 // Pressed is tested before Selected because a pressed button is usually also
                 // selected; the reverse order would never show the pressed colour.

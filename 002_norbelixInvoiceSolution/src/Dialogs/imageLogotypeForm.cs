@@ -33,7 +33,9 @@ namespace norbelix.InvoiceSolution.Dialogs
         /// </summary>
         public Point DispayDialog(Image image)
         {
-            logotypePictureBox.Image = image;
+            // A copy: under Mono an image loaded from a file and already drawn elsewhere does not
+            // draw a second time.
+            logotypePictureBox.Image = new Bitmap(image);
             logotypePictureBox.Size = image.Size;
             // The logotype may move up to the page's edges, never out of the page.
             xNumericUpDown.Minimum = -origin.X;
