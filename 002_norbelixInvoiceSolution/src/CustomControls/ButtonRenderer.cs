@@ -37,10 +37,11 @@ namespace norbelix.InvoiceSolution.CustomControls
                 ToolStripButton button = (ToolStripButton)e.Item;
                 // These properties are set on each paint, so values set in the designer are
                 // overridden on every render.
-                button.AutoSize = true;
+                // Under Mono AutoSize and TextImageRelation repaint on every set, even to the same
+                // value, so they are set only when they differ.
+                if (!button.AutoSize) button.AutoSize = true;
                 button.BackColor = Color.Transparent;
                 button.Overflow = ToolStripItemOverflow.Never;
-                // Under Mono every set repaints, even to the same value, so it is set only once.
                 if (button.TextImageRelation != TextImageRelation.Overlay) button.TextImageRelation = TextImageRelation.Overlay;
 
                 // Pressed is tested before Selected because a pressed button is usually also
