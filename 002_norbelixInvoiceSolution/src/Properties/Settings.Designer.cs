@@ -122,7 +122,8 @@ namespace norbelix.InvoiceSolution.Properties {
             }
         }
         
-        // Dates serialize as Xml: Mono saves an unset setting as an empty value, which a String setting reads back as DateTime.MinValue.
+        // Dates serialize as Xml: Mono saves an unset setting as an empty value, which a String
+        // setting reads back as DateTime.MinValue.
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("<dateTime>2011-11-11T00:00:00</dateTime>")]
