@@ -220,6 +220,7 @@ public class BusinessTests
         IdNoDto first = NewInvoice(berg, March, Row("Work", 2, 400, 25, discount: 0.1m), Row("Book", 1, 250, 12, discount: 0.1m));
         IdNoDto second = NewInvoice(berg, March, Row("Screws", 4, 12.5m, 25, discount: 0.1m));
         Assert.Equal(new[] { 1, 2 }, new[] { first.No, second.No });
+        Assert.Equal(990m, Invoice.GetSalesPerItem(March, March, SalesSumsDto.SortOrder.TotalSum, Selection.InvoiceDate).First().NetSum);
 
         InvoiceDto dto = Invoice.Get(first.Id);
         Assert.Equal(new[] { 800m, 250m, -25m, -80m }, dto.RowList.Select(row => row.Amount));

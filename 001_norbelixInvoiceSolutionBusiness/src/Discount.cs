@@ -48,8 +48,9 @@ namespace norbelix.InvoiceSolution.Business
                     dto.Amount = sumList[key].Amount * discount * -1;
                     dto.ItemId = -1;
                     dto.Text = text;
-                    // Discount -1 and ItemId -1 mark the row as generated, not an item row.
-                    dto.Discount = -1;
+                    // Discount 1 and ItemId -1 mark the row as generated, not an item row: the item
+                    // rows carry the discount fraction, so the sales per item count this row as nothing.
+                    dto.Discount = 1;
                     
                     discountRows.Add(dto);
                 }

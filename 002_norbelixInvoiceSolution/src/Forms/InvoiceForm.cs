@@ -328,7 +328,7 @@ namespace norbelix.InvoiceSolution.Forms
             item.SubItems.Add(row.UnitPrice == 0 ? string.Empty : PublicGeneral.ToCurrencyNumberString(row.UnitPrice));
             item.SubItems.Add(row.Amount == 0 ? string.Empty : PublicGeneral.ToCurrencyNumberString(row.Amount));
             item.SubItems.Add(row.Amount == 0 ? string.Empty : PublicGeneral.VatToString(row.GridVatDto.VatValue));
-            item.SubItems.Add(row.Discount > 0 ? PublicGeneral.ToCurrencyNumberString(row.Discount * 100) : string.Empty);
+            item.SubItems.Add(row.Discount > 0 && !IsDiscountRow(row) ? PublicGeneral.ToCurrencyNumberString(row.Discount * 100) : string.Empty);
             item.SubItems.Add(row.IsRot ? Resources.InvoiceForm.String55 : string.Empty);
             item.Tag = row;
             return item;
@@ -339,7 +339,7 @@ namespace norbelix.InvoiceSolution.Forms
         /// </summary>
         private static bool IsDiscountRow(GridRowDto row)
         {
-            return row.ItemId == -1 && row.Discount == -1;
+            return row.ItemId == -1 && row.Discount == 1;
         }
 
         private IList<GridRowDto> GetRows()
