@@ -480,16 +480,16 @@ namespace norbelix.InvoiceSolution.Forms
                 this.customerDto.CustomerNo = tempNumber;
             }
 
-            this.customerDto.CustomerName = this.customerNameTextBox.Text.Replace("'", "''");
-            this.customerDto.Address1 = this.address1TextBox.Text.Replace("'", "''");
-            this.customerDto.Address2 = this.address2TextBox.Text.Replace("'", "''");
-            this.customerDto.Address3 = this.address3TextBox.Text.Replace("'", "''");
-            this.customerDto.OurRef = this.ourRefTextBox.Text.Replace("'", "''");
-            this.customerDto.YourRef = this.yourRefTextBox.Text.Replace("'", "''");
-            this.customerDto.Tel = this.telTextBox.Text.Replace("'", "''");
-            this.customerDto.Email = this.eMailTextBox.Text.Replace("'", "''");
-            this.customerDto.Note = this.noteTextBox.Text.Replace("'", "''");
-            this.customerDto.IdentityNo = this.identityNoTextBox.Text.Replace("'", "''");
+            this.customerDto.CustomerName = this.customerNameTextBox.Text;
+            this.customerDto.Address1 = this.address1TextBox.Text;
+            this.customerDto.Address2 = this.address2TextBox.Text;
+            this.customerDto.Address3 = this.address3TextBox.Text;
+            this.customerDto.OurRef = this.ourRefTextBox.Text;
+            this.customerDto.YourRef = this.yourRefTextBox.Text;
+            this.customerDto.Tel = this.telTextBox.Text;
+            this.customerDto.Email = this.eMailTextBox.Text;
+            this.customerDto.Note = this.noteTextBox.Text;
+            this.customerDto.IdentityNo = this.identityNoTextBox.Text;
 
             string tempFreeText = freeTextBox.Text;
             if (tempFreeText.Length > 0 && tempFreeText.Trim().Length == 0)
@@ -498,7 +498,7 @@ namespace norbelix.InvoiceSolution.Forms
             }
             else
             {
-                this.customerDto.FreeText = tempFreeText.Replace("'", "''");
+                this.customerDto.FreeText = tempFreeText;
             }
 
             decimal discount = 0;

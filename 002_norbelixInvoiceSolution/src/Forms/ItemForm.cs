@@ -368,7 +368,7 @@ namespace norbelix.InvoiceSolution.Forms
             else
                 unitPrice = Decimal.Round(unitPrice, 2);
 
-            this.itemDto.ItemName = itemNameTextBox.Text.Replace("'", "''"); // To avoid error with SQL-clause
+            this.itemDto.ItemName = itemNameTextBox.Text;
 			this.itemDto.UnitPrice = unitPrice;
 			
 			this.itemDto.Active = this.activeCheckBox.Checked;
