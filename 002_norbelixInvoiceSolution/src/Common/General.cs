@@ -659,6 +659,9 @@ namespace norbelix.InvoiceSolution.Common
             Settings.Default.Restart = true;
             Settings.Default.Save();
             Application.Restart();
+            // Mono's Exit ends only the innermost message loop: from a dialog the old process
+            // would go on without windows once every form is closed.
+            if (Application.OpenForms.Count == 0) Environment.Exit(0);
         }
 
         /// <summary>
