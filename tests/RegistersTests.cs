@@ -1,0 +1,396 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Globalization;
+using System.Runtime.ExceptionServices;
+using System.Threading;
+using System.Windows.Forms;
+using norbelix.InvoiceSolution;
+using norbelix.InvoiceSolution.Business;
+using norbelix.InvoiceSolution.Common;
+using norbelix.InvoiceSolution.Common.Dto;
+using norbelix.InvoiceSolution.Forms;
+using Xunit;
+using Settings = norbelix.InvoiceSolution.Properties.Settings;
+using Strings = norbelix.InvoiceSolution.Forms.Resources;
+using Timer = System.Windows.Forms.Timer;
+
+/// <summary>
+/// The register jobs through the program's own forms on the upgraded seed: customers, items,
+/// options, program settings, backup and restore, the cloud move and the ownership question.
+/// The modal dialogs a step opens are answered in turn by a timer. Where the program restarts,
+/// Application.Restart throws NotSupportedException here (the test host has no entry assembly).
+/// </summary>
+public class RegistersTests
+{
+    private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
+
+    /// <summary>
+    /// The program start: database upgraded, settings read, the base titles made.
+    /// </summary>
+    private static void Start()
+    {
+        DatabaseTests.UseNewSeed();
+        Assert.True(Static.UpdateDatabase());
+        Static.GetProgramSetting();
+        Static.GetCompanySetting();
+        Title.CreateTitles(PublicGeneral.CompanyId);
+    }
+
+    private static object Call(object target, string method, params object[] args)
+    {
+        try
+        {
+            return target.GetType().GetMethod(method, Members).Invoke(target, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+            throw;
+        }
+    }
+
+    /// <summary>
+    /// OptionsForm lists the workstation's region first: the start command sets the locale.
+    /// </summary>
+    private static void InRegion(Action step)
+    {
+        CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
+        try
+        {
+            step();
+        }
+        finally
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+        }
+    }
+
+    private static object Click(object form, string handler)
+    {
+        return Call(form, handler, null, EventArgs.Empty);
+    }
+
+    private static T Get<T>(object target, string field)
+    {
+        return (T)target.GetType().GetField(field, Members).GetValue(target);
+    }
+
+    /// <summary>
+    /// Runs a step while a timer answers each modal dialog it opens with the next answer (one
+    /// beyond them is cancelled); gives back each dialog's message, or its title.
+    /// </summary>
+    private static List<string> Answering(Action step, params Action<Form>[] answers)
+    {
+        var seen = new List<string>();
+        var answered = new HashSet<Form>();
+        using (var timer = new Timer { Interval = 50 })
+        {
+            timer.Tick += (sender, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Modal && form.Visible && !answered.Contains(form));
+                if (dialog == null) return;
+                answered.Add(dialog);
+                FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                seen.Add(text == null ? dialog.Text : (string)text.GetValue(dialog));
+                (seen.Count <= answers.Length ? answers[seen.Count - 1] : Reply(DialogResult.Cancel))(dialog);
+            };
+            timer.Start();
+            step();
+        }
+        return seen;
+    }
+
+    private static Action<Form> Reply(DialogResult result)
+    {
+        return dialog => dialog.DialogResult = result;
+    }
+
+    private static Action<Form> Press(string button)
+    {
+        return dialog => ((Button)dialog.Controls.Find(button, true)[0]).PerformClick();
+    }
+
+    private static Action<Form> Fill(string box, string text)
+    {
+        return dialog => { dialog.Controls.Find(box, true)[0].Text = text; Press("saveButton")(dialog); };
+    }
+
+    /// <summary>
+    /// Mono's file dialog: the full path in its file name box, then Open or Save.
+    /// </summary>
+    private static Action<Form> Choose(string path)
+    {
+        return dialog =>
+        {
+            object fileDialog = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
+            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).Text = path;
+            ((Button)dialog.AcceptButton).PerformClick();
+        };
+    }
+
+    /// <summary>
+    /// Brings a tab to the front as a click does: Mono's list views select only once shown.
+    /// </summary>
+    private static void Show(Form form, string tab)
+    {
+        Get<TabControl>(form, "userSettingsTabControl").SelectedTab = Get<TabPage>(form, tab);
+        Application.DoEvents();
+    }
+
+    private static void Select(ListView list, int index)
+    {
+        foreach (ListViewItem item in list.Items)
+        {
+            item.Selected = item.Index == index;
+        }
+    }
+
+    private static string NewFolder()
+    {
+        return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
+    }
+
+    private static void NewInvoice(int customerId, int itemId)
+    {
+        var dto = new InvoiceDto { CustomerDto = Customer.Get(customerId), InvoiceDate = DateTime.Today, DueDate = DateTime.Today, Title = "Invoice" };
+        VatDto vat = Vat.GetList()[0];
+        dto.RowList.Add(new InvoiceRowDto(0, itemId, "Row", 1, 10, 10, PublicGeneral.RowState.New, 0, vat.VatId, vat.VatValue, 0, false));
+        new Invoice(dto).Insert();
+    }
+
+    /// <summary>
+    /// Searches by name (contains) and number (equals) as the Search button does, and waits for
+    /// the list the worker thread fills.
+    /// </summary>
+    private static string Find(CustomerSearchForm search, string name, string number)
+    {
+        search.criteriaComboBox0.SelectedValue = 1;
+        search.operatorComboBox0.SelectedValue = 1;
+        search.criteriaComboBox1.SelectedValue = 10;
+        search.operatorComboBox1.SelectedValue = 4;
+        search.searchTextBox0.Text = name;
+        search.searchTextBox1.Text = number;
+        Answering(() => Click(search, "SearchButton_Click"));
+        for (DateTime until = DateTime.Now.AddSeconds(10); search.resultListView.Items.Count == 0 && DateTime.Now < until; )
+        {
+            Application.DoEvents();
+        }
+        return string.Join(",", search.resultListView.Items.Cast<ListViewItem>().Select(item => item.Text));
+    }
+
+    [Fact]
+    public void NewCustomerNeedsItsNameThenIsFoundByNameAndNumberAsTyped()
+    {
+        Start();
+        using (var form = new CustomerForm())
+        {
+            form.Display();
+            Assert.Equal(new[] { Strings.CustomerForm.String32 }, Answering(() => Call(form, "Save"), Reply(DialogResult.OK)));
+            Get<TextBox>(form, "customerNameTextBox").Text = "O'Brien Ltd";
+            Call(form, "Save");
+        }
+        using (var search = new CustomerSearchForm())
+        {
+            search.Display(false);
+            Assert.Equal("O'Brien Ltd", Find(search, "Brien", string.Empty));
+            Assert.Equal("O'Brien Ltd", Find(search, string.Empty, "1"));
+        }
+    }
+
+    [Fact]
+    public void CustomerFormDeletesACustomerButNotOneWithAnInvoice()
+    {
+        Start();
+        int used = new Customer(new CustomerDto { CustomerName = "Berg AB" }).Insert().Id;
+        int unused = new Customer(new CustomerDto { CustomerName = "Ahl HB" }).Insert().Id;
+        NewInvoice(used, -1);
+        foreach (int id in new[] { used, unused })
+        {
+            using (var form = new CustomerForm())
+            {
+                form.Display(id, null);
+                Answering(() => Call(form, "Delete"), Reply(DialogResult.Yes), Reply(DialogResult.OK));
+            }
+        }
+        Assert.Equal(new[] { "Berg AB" }, Customer.GetList().Select(customer => customer.CustomerName));
+    }
+
+    [Fact]
+    public void ItemFormSavesPricesExcludingOrIncludingVatAndKeepsAnItemInUse()
+    {
+        Start();
+        foreach (bool isVatPrice in new[] { false, true })
+        {
+            CompanySetting.IsVatPrice = isVatPrice;
+            using (var form = new ItemForm())
+            {
+                form.Display();
+                Get<TextBox>(form, "itemNameTextBox").Text = isVatPrice ? "Glue" : "Joe's hammer";
+                Get<TextBox>(form, "unitPriceTextBox").Text = isVatPrice ? "125" : "100";
+                Call(form, "Save");
+            }
+        }
+        CompanySetting.IsVatPrice = false;
+        Assert.Equal(new[] { "Glue 100", "Joe's hammer 100" }, Item.GetList().Where(item => item.ItemId > 0).Select(item => item.ItemName + " " + item.UnitPrice));
+
+        int hammer = Item.GetList().Single(item => item.ItemName == "Joe's hammer").ItemId;
+        NewInvoice(new Customer(new CustomerDto { CustomerName = "Berg AB" }).Insert().Id, hammer);
+        using (var form = new ItemForm())
+        {
+            form.Display(hammer, null);
+            Assert.Equal(Strings.ItemSearchForm.String10, Answering(() => Call(form, "Delete"), Reply(DialogResult.Yes), Reply(DialogResult.OK)).Last());
+        }
+        Assert.Equal(hammer, Item.Get(hammer).ItemId);
+    }
+
+    [Fact]
+    public void OptionsFormSavesVatRatesAndTitlesInTheirNewOrder()
+    {
+        Start();
+        new Item(new ItemDto { ItemName = "Book", UnitPrice = 10, VatDto = Vat.GetList()[1] }).Insert();
+        InRegion(() =>
+        {
+            using (var form = new OptionsForm())
+            {
+                form.Display();
+                Show(form, "vatTabPage");
+                Answering(() => Click(form, "AddButton_Click"), Fill("vatTextBox", "20"));
+                Click(form, "UpButton_Click");
+                Click(form, "UpButton_Click");
+                ListView vats = Get<ListView>(form, "vatListView");
+                Select(vats, 1);
+                Assert.Equal(new[] { Strings.OptionsForm.String5 }, Answering(() => Click(form, "VatDeleteButton_Click"), Reply(DialogResult.OK)));
+                Select(vats, 3);
+                Answering(() => Click(form, "VatDeleteButton_Click"), Reply(DialogResult.Yes));
+                Show(form, "titleTabPage");
+                Answering(() => Click(form, "TitleAddButton_Click"), Fill("titleTextBox", "Pro forma"));
+                Click(form, "TitleUpButton_Click");
+                Click(form, "OKButton_Click");
+            }
+        });
+        Assert.Equal(new[] { 25m, 12m, 20m, 0m }, Vat.GetList().Select(vat => vat.VatValue));
+        Assert.Equal("Pro forma", Title.GetList()[2].Title);
+        Assert.Equal(4, Title.GetList().Count);
+    }
+
+    [Fact]
+    public void OptionsFormSavesLogotypeImageTextAndPosition()
+    {
+        Start();
+        string jpg = Path.Combine(NewFolder(), "logo.jpg");
+        using (var bitmap = new Bitmap(400, 160))
+        {
+            bitmap.Save(jpg, ImageFormat.Jpeg);
+        }
+        InRegion(() =>
+        {
+            using (var form = new OptionsForm())
+            {
+                form.Display();
+                Answering(() => Call(form, "SetImage"), Choose(jpg), Reply(DialogResult.Yes));
+                Answering(() => Call(form, "PreviewImageLogotype"), dialog =>
+                {
+                    ((NumericUpDown)dialog.Controls.Find("xNumericUpDown", true)[0]).Value = 40;
+                    ((NumericUpDown)dialog.Controls.Find("yNumericUpDown", true)[0]).Value = 20;
+                    Press("saveButton")(dialog);
+                });
+                Answering(() => Call(form, "SetText"), Fill("logotypeTextBox", "Norbert & Co"));
+                Click(form, "OKButton_Click");
+            }
+        });
+        DocumentSetting.Logotype = DocumentSetting.LogotypeText = null;
+        Static.GetCompanySetting();
+        Assert.Equal((300, "JPG", 40, 20, false), (DocumentSetting.Logotype.Width, DocumentSetting.LogotypeFormat, DocumentSetting.LogotypeX, DocumentSetting.LogotypeY, DocumentSetting.LogotypeIsImage));
+        Assert.NotNull(DocumentSetting.LogotypeText);
+    }
+
+    [Fact]
+    public void ProgramSettingFormSavesMultiCompanyAndBackupThenRestarts()
+    {
+        Start();
+        string folder = NewFolder();
+        using (var form = new ProgramSettingForm())
+        {
+            form.Display();
+            Get<CheckBox>(form, "multiCompanyCheckBox").Checked = true;
+            Get<RadioButton>(form, "backupOffRadioButton").Checked = true;
+            Get<TextBox>(form, "backupLocationTextBox").Text = folder;
+            // The saved message, then the failed restart's.
+            Assert.Equal(Strings.ProgramSettingForm.String2, Answering(() => Call(form, "Save"), Reply(DialogResult.OK), Reply(DialogResult.OK))[0]);
+        }
+        ProgramSetting.MultiCompany = false;
+        Static.GetProgramSetting();
+        Assert.Equal((true, false, folder, true), (ProgramSetting.MultiCompany, Settings.Default.AutoBackUp, Settings.Default.BackupFolder, Settings.Default.Restart));
+    }
+
+    [Fact]
+    public void BackupWritesAFileThatRestoreCopiesBackOverChangedData()
+    {
+        Start();
+        new Customer(new CustomerDto { CustomerName = "Kept AB" }).Insert();
+        Settings.Default.BackupFolder = NewFolder();
+        string file = Path.Combine(Settings.Default.BackupFolder, "backup.epicbak");
+        Assert.Equal(Strings.MainForm.String33, Answering(() => Assert.True(General.BackupDatabase()), Choose(file), Reply(DialogResult.OK)).Last());
+        new Customer(new CustomerDto { CustomerName = "Changed AB" }).Insert();
+
+        // Behind the licence check: the demo disables the menu item that runs this.
+        using (var main = new MainForm())
+        {
+            Assert.Throws<NotSupportedException>(() => Answering(() => Call(main, "RestoreDatabase"), Choose(file), Reply(DialogResult.Yes), Reply(DialogResult.OK)));
+        }
+        PublicGeneral.MdiParent = null;
+        Assert.Equal(new[] { "Kept AB" }, Customer.GetList().Select(customer => customer.CustomerName));
+    }
+
+    [Fact]
+    public void CloudFormMovesTheDatabaseToDropboxAndBack()
+    {
+        Start();
+        string profile = Environment.GetEnvironmentVariable("USERPROFILE");
+        string home = NewFolder();
+        Directory.CreateDirectory(Path.Combine(home, "Dropbox"));
+        Environment.SetEnvironmentVariable("USERPROFILE", home);
+        try
+        {
+            using (var cloud = new CloudForm())
+            {
+                Answering(() => Click(cloud, "DataStorageDropboxButton_Click"), Reply(DialogResult.Yes));
+                Assert.Throws<NotSupportedException>(() => Call(cloud, "Save"));
+            }
+            Assert.True(File.Exists(Path.Combine(home, "Dropbox", "norbelix System", "norbelixInvoice", "InvoiceSolution.sdf")));
+            Assert.True((bool)Call(new ProgramStart(), "IsDropboxConnection"));
+
+            using (var cloud = new CloudForm())
+            {
+                Answering(() => Click(cloud, "DataStoragesResetButton_Click"), Choose(Path.Combine(home, "backup.epicbak")), Reply(DialogResult.OK));
+                Assert.Throws<NotSupportedException>(() => Call(cloud, "Save"));
+            }
+            Assert.False((bool)Call(new ProgramStart(), "IsDropboxConnection"));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("USERPROFILE", profile);
+            Dropbox.Reset();
+        }
+    }
+
+    [Fact]
+    public void StartAsksToTakeOverADatabaseAnotherMachineOwns()
+    {
+        Start();
+        ComputerSetting.SetMachineName("OFFICE-PC");
+        var start = new ProgramStart();
+        typeof(ProgramStart).GetField("programStartDto", Members).SetValue(start, new ProgramStartDto());
+        Call(start, "SetActiveComputer");
+        Assert.Equal("OFFICE-PC", Get<ProgramStartDto>(start, "programStartDto").ActiveComputerName);
+
+        Assert.Single(Answering(() => Assert.True((bool)Call(start, "TakeOwnerShipQuestion")), Press("okButton")));
+        Assert.Equal(Environment.MachineName, ComputerSetting.GetMachineName());
+    }
+}
