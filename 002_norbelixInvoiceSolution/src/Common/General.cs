@@ -662,6 +662,22 @@ namespace norbelix.InvoiceSolution.Common
         }
 
         /// <summary>
+        /// Opens a web address or a file with the system's opener, as Process.Start does on
+        /// Windows. Mono's shell execute never reaches xdg-open, so there it is started itself.
+        /// </summary>
+        internal static void OpenWithShell(string address)
+        {
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+            {
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + address + "\"") { UseShellExecute = false });
+            }
+            else
+            {
+                System.Diagnostics.Process.Start(address);
+            }
+        }
+
+        /// <summary>
         /// Returns only the file name, not the full path, or an empty string if the folder has no
         /// backups. Files with equal creation times keep the first one found.
         /// </summary>

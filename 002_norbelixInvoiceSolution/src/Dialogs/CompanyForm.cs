@@ -28,6 +28,8 @@ namespace norbelix.InvoiceSolution.Dialogs
         {
             FillList(PublicGeneral.CompanyId);
             ShowDialog();
+            // Disposed here: see LicenceAddForm.DisplayDialog.
+            Dispose();
         }
 
         #endregion

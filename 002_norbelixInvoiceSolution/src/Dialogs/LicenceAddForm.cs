@@ -33,6 +33,9 @@ namespace norbelix.InvoiceSolution.Dialogs
         {
             startDatePicker.Value = DateTime.Today;
             this.ShowDialog();
+            // Mono finalizes an undisposed dialog with its message boxes in any order, and a
+            // message box finalized after the dialog's fonts fails the dialog's layout.
+            this.Dispose();
         }
 
         #endregion

@@ -53,7 +53,7 @@ namespace norbelix.InvoiceSolution.Dialogs
         {
             try
             {
-                System.Diagnostics.Process.Start(Resources.LogInForm.String7);
+                General.OpenWithShell(Resources.LogInForm.String7);
             }
             catch (Exception)
             {

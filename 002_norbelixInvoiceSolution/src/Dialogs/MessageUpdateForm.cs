@@ -49,7 +49,7 @@ namespace norbelix.InvoiceSolution.Dialogs
         {
             try
             {
-                System.Diagnostics.Process.Start(Common.Resources.General.String43);
+                General.OpenWithShell(Common.Resources.General.String43);
             }
             catch (Exception)
             {

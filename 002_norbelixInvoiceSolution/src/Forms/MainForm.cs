@@ -76,6 +76,11 @@ namespace norbelix.InvoiceSolution.Forms
 				AddEventHandlers();
 
 			   	mainFormMenuStrip.Renderer = new CustomControls.MenuStripSeparator();
+				// Mono does not hand the renderer on to the menus' drop-downs, as Windows does.
+				foreach (ToolStripMenuItem menuItem in mainFormMenuStrip.Items)
+				{
+					menuItem.DropDown.Renderer = mainFormMenuStrip.Renderer;
+				}
 
 				// In demo mode restoring a backup is disabled, while making a backup stays
 				// available.
@@ -531,7 +536,7 @@ namespace norbelix.InvoiceSolution.Forms
 
 		private void AboutMenuItem_Click(object sender, EventArgs e)
 		{
-			System.Diagnostics.Process.Start(Resources.MainForm.String1);
+			_Common.General.OpenWithShell(Resources.MainForm.String1);
 		}
 
 		private void InvoiceButton_Click(object sender, EventArgs e)
@@ -699,7 +704,7 @@ namespace norbelix.InvoiceSolution.Forms
 		{
 			try
 			{
-				Process.Start(Resources.MainForm.String59);
+				_Common.General.OpenWithShell(Resources.MainForm.String59);
 			}
 			catch
 			{
@@ -715,7 +720,7 @@ namespace norbelix.InvoiceSolution.Forms
 		{
 			try
 			{
-				Process.Start(Resources.MainForm.String60);
+				_Common.General.OpenWithShell(Resources.MainForm.String60);
 			}
 			catch
 			{
@@ -731,7 +736,7 @@ namespace norbelix.InvoiceSolution.Forms
 		{
 			try
 			{
-				Process.Start(Resources.MainForm.String61);
+				_Common.General.OpenWithShell(Resources.MainForm.String61);
 			}
 			catch
 			{
@@ -747,7 +752,7 @@ namespace norbelix.InvoiceSolution.Forms
 		{
 			try
 			{
-				Process.Start(Resources.MainForm.String62);
+				_Common.General.OpenWithShell(Resources.MainForm.String62);
 			}
 			catch
 			{
@@ -763,7 +768,7 @@ namespace norbelix.InvoiceSolution.Forms
 		{
 			try
 			{
-				Process.Start(Resources.MainForm.String63);
+				_Common.General.OpenWithShell(Resources.MainForm.String63);
 			}
 			catch
 			{
@@ -779,7 +784,7 @@ namespace norbelix.InvoiceSolution.Forms
 		{
 			try
 			{
-				Process.Start(Resources.MainForm.String64);
+				_Common.General.OpenWithShell(Resources.MainForm.String64);
 			}
 			catch
 			{
@@ -795,7 +800,7 @@ namespace norbelix.InvoiceSolution.Forms
 		{
 			try
 			{
-				Process.Start(Resources.MainForm.String65);
+				_Common.General.OpenWithShell(Resources.MainForm.String65);
 			}
 			catch
 			{
@@ -811,7 +816,7 @@ namespace norbelix.InvoiceSolution.Forms
 		{
 			try
 			{
-				Process.Start(Resources.MainForm.String66);
+				_Common.General.OpenWithShell(Resources.MainForm.String66);
 			}
 			catch
 			{
@@ -1701,6 +1706,7 @@ namespace norbelix.InvoiceSolution.Forms
 			this.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.IsMdiContainer = true;
+			this.MainMenuStrip = this.mainFormMenuStrip;
 			this.Name = "MainForm";
 			this.WindowState = System.Windows.Forms.FormWindowState.Maximized;
 			this.Shown += new System.EventHandler(this.MainForm_Shown);
