@@ -84,6 +84,21 @@ public class StartupTests
     }
 
     [Fact]
+    public void DemoOver31DaysCannotBeContinuedAndStopsTheStart()
+    {
+        DatabaseTests.UseNewSeed();
+        NewMachine();
+        new IsoStoreConnection().Save(PublicGeneral.ConnectionFolder);
+        new IsoStoreDemo().DemoAccess(DateTime.Today);
+        bool canContinue = true;
+        Answer<LogInForm>(form => { canContinue = Find(form, "continueButton").Enabled; form.Close(); });
+
+        Assert.False(new ProgramStart().StartProgram(DateTime.Today.AddDays(31)));
+        Assert.False(canContinue);
+        new IsoStoreConnection().DeleteFile();
+    }
+
+    [Fact]
     public void HigherVersionOnTheUpdatePageShowsTheReminder()
     {
         string higher = (int.Parse(PublicGeneral.Version.Split('.')[0]) + 1) + ".0";
