@@ -187,7 +187,7 @@ namespace norbelix.InvoiceSolution.Reports
 
                     document.Save(fileName);
                     result = true;
-                    System.Diagnostics.Process.Start(fileName);
+                    General.OpenWithShell(fileName);
                 }
                 catch (IOException)
                 {

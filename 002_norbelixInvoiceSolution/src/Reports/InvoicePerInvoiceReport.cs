@@ -163,7 +163,7 @@ namespace norbelix.InvoiceSolution.Reports {
                     // The flag is set once the file is saved; an IOException while saving shows a
                     // message and leaves it false.
                     flag = true;
-                    Process.Start(fileName);
+                    General.OpenWithShell(fileName);
                 }
                 catch (System.IO.IOException)
                 {

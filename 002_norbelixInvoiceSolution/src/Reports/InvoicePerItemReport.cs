@@ -204,7 +204,7 @@ namespace norbelix.InvoiceSolution.Reports
 					string fn = saveFileDialog.FileName;
 					document.Save(fn);
 					result = true;
-					Process.Start(fn);
+					General.OpenWithShell(fn);
 				} catch(IOException) {
 					MessageBox.Show(Resources.InvoicePerItemReport.String2, messageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
