@@ -22,7 +22,7 @@ public class BusinessTests
     /// <summary>
     /// The program start: database upgraded, program settings and the standard company's settings read.
     /// </summary>
-    private static void Start()
+    internal static void Start()
     {
         DatabaseTests.UseNewSeed();
         Assert.True(Static.UpdateDatabase());
@@ -30,7 +30,7 @@ public class BusinessTests
         Static.GetCompanySetting();
     }
 
-    private static int NewCustomer(string name, decimal discount = 0)
+    internal static int NewCustomer(string name, decimal discount = 0)
     {
         return new Customer(new CustomerDto { CustomerName = name, Terms = 30, Discount = discount }).Insert().Id;
     }
@@ -40,7 +40,7 @@ public class BusinessTests
         return Vat.GetList().First(vat => vat.VatValue == value);
     }
 
-    private static InvoiceRowDto Row(string text, decimal quantity, decimal price, decimal vat, int itemId = -1, decimal discount = 0)
+    internal static InvoiceRowDto Row(string text, decimal quantity, decimal price, decimal vat, int itemId = -1, decimal discount = 0)
     {
         return new InvoiceRowDto(0, itemId, text, quantity, price, quantity * price, RowState.New, 0, VatOf(vat).VatId, vat, discount, false);
     }
@@ -49,7 +49,7 @@ public class BusinessTests
     /// Saves a new invoice as InvoiceForm does: the rows, then one discount row per VAT from the
     /// customer's discount (percent), validated first.
     /// </summary>
-    private static IdNoDto NewInvoice(int customerId, DateTime date, params InvoiceRowDto[] rows)
+    internal static IdNoDto NewInvoice(int customerId, DateTime date, params InvoiceRowDto[] rows)
     {
         var dto = new InvoiceDto { CustomerDto = Customer.Get(customerId), InvoiceDate = date, DueDate = date.AddDays(30), Title = "Invoice" };
         rows.ToList().ForEach(dto.RowList.Add);
