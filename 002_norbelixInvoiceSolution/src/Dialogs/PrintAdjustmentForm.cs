@@ -50,6 +50,7 @@ namespace norbelix.InvoiceSolution.Dialogs
 
         private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
         {
+            Reports.ReportBaseForm.SetPrinterPageUnit((PrintDocument)sender, e.Graphics);
             InvoiceDto dto = new InvoiceDto();
             dto.InvoiceDate = DateTime.Now.Date;
             dto.DueDate = dto.InvoiceDate.AddDays(CompanySetting.DefaultTerms);

@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Drawing.Printing;
 using System.Windows.Forms;
 
@@ -39,6 +40,31 @@ namespace norbelix.InvoiceSolution.Reports
             this.mailButton.Click += new EventHandler(this.MailButton_Click);
             this.zoomUpDown.ValueChanged += new EventHandler(this.ZoomUpDown_ValueChanged);
             this.printDocument.BeginPrint += new PrintEventHandler(this.PrintDocument_BeginPrint);
+            this.printDocument.PrintPage += new PrintPageEventHandler(this.PrintDocument_PrintPage);
+        }
+
+        /// <summary>
+        /// Mono's printer page counts in points and places text at the point given, without the
+        /// page unit that lines and boxes go through, so text drawn in hundredths of an inch lands
+        /// 100/72 too far right and down and too large. The printer's page is drawn in points scaled
+        /// to hundredths of an inch, where both agree; the preview needs no change.
+        /// </summary>
+        internal static void SetPrinterPageUnit(PrintDocument document, Graphics graphics)
+        {
+            if (!document.PrintController.IsPreview)
+            {
+                graphics.PageUnit = GraphicsUnit.Point;
+                graphics.ResetTransform();
+                graphics.ScaleTransform(0.72f, 0.72f);
+            }
+        }
+
+        /// <summary>
+        /// Added before the subclasses' own PrintPage handlers, so it runs before they draw.
+        /// </summary>
+        private void PrintDocument_PrintPage(object sender, PrintPageEventArgs e)
+        {
+            SetPrinterPageUnit(this.printDocument, e.Graphics);
         }
 
         /// <summary>
