@@ -261,6 +261,9 @@ namespace norbelix.InvoiceSolution.Forms
             this.deletedRows.Clear();
 
             this.SelectCustomer(dto.CustomerDto.CustomerId);
+            //  A saved invoice keeps its customer: the update does not write the customer.
+            this.customerComboBox.Enabled = dto.InvoiceId == 0;
+            this.newCustomerButton.Enabled = dto.InvoiceId == 0;
             this.customerDiscount = dto.CustomerDto.Discount / 100;
             this.address1TextBox.Text = dto.Address1;
             this.address2TextBox.Text = dto.Address2;
@@ -758,7 +761,13 @@ namespace norbelix.InvoiceSolution.Forms
             dto.OurRef = this.ourRefTextBox.Text;
             dto.YourRef = this.yourRefTextBox.Text;
 
-            int customerId = new CustomerForm().DisplayFromInvoice(dto);
+            //  Under Mono a form that has once been an MDI child fails when shown modal (its MDI
+            //  handlers stay), so the customer form is made with no MDI parent.
+            Form mdiParent = PublicGeneral.MdiParent;
+            PublicGeneral.MdiParent = null;
+            CustomerForm customerForm = new CustomerForm();
+            PublicGeneral.MdiParent = mdiParent;
+            int customerId = customerForm.DisplayFromInvoice(dto);
             if (customerId > 0)
             {
                 this.customerComboBox.SelectedValue = customerId;
