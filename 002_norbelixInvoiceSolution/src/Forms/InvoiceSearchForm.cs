@@ -1021,7 +1021,6 @@ namespace norbelix.InvoiceSolution.Forms
             this.copyButton.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.copyButton.Size = new System.Drawing.Size(91, 27);
             this.copyButton.Text = "Open Copy";
-            this.copyButton.Visible = false;
             // 
             // printMultipleButton
             // 
@@ -1033,7 +1032,6 @@ namespace norbelix.InvoiceSolution.Forms
             this.printMultipleButton.Padding = new System.Windows.Forms.Padding(10, 0, 10, 0);
             this.printMultipleButton.Size = new System.Drawing.Size(103, 27);
             this.printMultipleButton.Text = "Print Selected";
-            this.printMultipleButton.Visible = false;
             // 
             // allButton
             // 
