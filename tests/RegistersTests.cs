@@ -30,10 +30,14 @@ public class RegistersTests
     private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 
     /// <summary>
-    /// The program start: database upgraded, settings read, the base titles made.
+    /// The program start: database upgraded, settings read, the base titles made. As in a new
+    /// process there is no main window and no logotype (the settings read keep one another test
+    /// left, and a main window would take the forms as MDI children).
     /// </summary>
     private static void Start()
     {
+        PublicGeneral.MdiParent = null;
+        DocumentSetting.Logotype = DocumentSetting.LogotypeText = null;
         DatabaseTests.UseNewSeed();
         Assert.True(Static.UpdateDatabase());
         Static.GetProgramSetting();
@@ -83,12 +87,13 @@ public class RegistersTests
 
     /// <summary>
     /// Runs a step while a timer answers each modal dialog it opens with the next answer (one
-    /// beyond them is cancelled); gives back each dialog's message, or its title.
+    /// beyond them, or one whose answer fails, is cancelled); gives back each dialog's message,
+    /// or its title. Forms open before the step (another test's) are left alone.
     /// </summary>
     private static List<string> Answering(Action step, params Action<Form>[] answers)
     {
         var seen = new List<string>();
-        var answered = new HashSet<Form>();
+        var answered = new HashSet<Form>(Application.OpenForms.Cast<Form>());
         using (var timer = new Timer { Interval = 50 })
         {
             timer.Tick += (sender, e) =>
@@ -98,7 +103,15 @@ public class RegistersTests
                 answered.Add(dialog);
                 FieldInfo text = dialog.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
                 seen.Add(text == null ? dialog.Text : (string)text.GetValue(dialog));
-                (seen.Count <= answers.Length ? answers[seen.Count - 1] : Reply(DialogResult.Cancel))(dialog);
+                try
+                {
+                    (seen.Count <= answers.Length ? answers[seen.Count - 1] : Reply(DialogResult.Cancel))(dialog);
+                }
+                catch (Exception failure)
+                {
+                    seen.Add(failure.Message);
+                    dialog.DialogResult = DialogResult.Cancel;
+                }
             };
             timer.Start();
             step();
@@ -271,7 +284,7 @@ public class RegistersTests
                 Show(form, "titleTabPage");
                 Answering(() => Click(form, "TitleAddButton_Click"), Fill("titleTextBox", "Pro forma"));
                 Click(form, "TitleUpButton_Click");
-                Click(form, "OKButton_Click");
+                Assert.Empty(Answering(() => Click(form, "OKButton_Click")));
             }
         });
         Assert.Equal(new[] { 25m, 12m, 20m, 0m }, Vat.GetList().Select(vat => vat.VatValue));
@@ -301,7 +314,7 @@ public class RegistersTests
                     Press("saveButton")(dialog);
                 });
                 Answering(() => Call(form, "SetText"), Fill("logotypeTextBox", "Norbert & Co"));
-                Click(form, "OKButton_Click");
+                Assert.Empty(Answering(() => Click(form, "OKButton_Click")));
             }
         });
         DocumentSetting.Logotype = DocumentSetting.LogotypeText = null;

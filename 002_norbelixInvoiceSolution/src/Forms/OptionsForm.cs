@@ -1244,7 +1244,7 @@ namespace norbelix.InvoiceSolution.Forms
         void HowToCreateROTInvoiceLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Opens the help page in the default browser through the shell.
-            Process.Start("http://www.invoicehelp.example/support/vanliga-fragor/hur-kan-jag-skapa-en-faktura-med-rot-eller-rut-avdrag.aspx");
+            General.OpenWithShell("http://www.invoicehelp.example/support/vanliga-fragor/hur-kan-jag-skapa-en-faktura-med-rot-eller-rut-avdrag.aspx");
         }
 
         /// <summary>
@@ -1255,7 +1255,7 @@ namespace norbelix.InvoiceSolution.Forms
         void reminderLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // The link target comes from the resource file, so it can differ per language.
-            Process.Start(Resources.OptionsForm.String109);
+            General.OpenWithShell(Resources.OptionsForm.String109);
         }
 
         /// <summary>

@@ -58,7 +58,7 @@ namespace norbelix.InvoiceSolution.Forms
         private void countrySettingsHelpLinkLabel_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             // Opens the help resource string with the shell's default handler.
-            System.Diagnostics.Process.Start(Resources.ProgramSettingLanguageForm.String40);
+            General.OpenWithShell(Resources.ProgramSettingLanguageForm.String40);
         }
 
         #endregion
