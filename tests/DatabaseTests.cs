@@ -35,6 +35,8 @@ public class DatabaseTests
         }
         PublicGeneral.SetConnectionFolder(folder);
         PublicGeneral.CompanyId = 1;
+        // A main window that an earlier test left is no parent for the next test's forms.
+        PublicGeneral.MdiParent = null;
     }
 
     [Fact]

@@ -33,8 +33,7 @@ public class ReportTests
     static void Seed()
     {
         Start();
-        // Window messages and the main window that earlier tests left behind go first.
-        PublicGeneral.MdiParent = null;
+        // Window messages that earlier tests left behind go first.
         Application.DoEvents();
         // As the start command (a set locale) and Main (PDFsharp's font resolver) have them.
         System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
