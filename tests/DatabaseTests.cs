@@ -35,8 +35,9 @@ public class DatabaseTests
         }
         PublicGeneral.SetConnectionFolder(folder);
         PublicGeneral.CompanyId = 1;
-        // A main window that an earlier test left is no parent for the next test's forms.
+        // Windows an earlier test left are neither parent nor closed (with questions) in the next.
         PublicGeneral.MdiParent = null;
+        System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().ToList().ForEach(form => form.Dispose());
     }
 
     [Fact]
