@@ -89,7 +89,7 @@ namespace norbelix.InvoiceSolution.Dialogs
         	try
         	{
         		// Any failure to start it shows a message instead of throwing.
-        		System.Diagnostics.Process.Start(sb.ToString());
+        		General.OpenWithShell(sb.ToString());
             }
             catch (Exception)
             {
