@@ -567,8 +567,8 @@ namespace norbelix.InvoiceSolution.Forms
 
         private void BackupShowButton_Click(object sender, System.EventArgs e)
         {
-            // Explorer receives the text box value as its only argument and opens that folder.
-            System.Diagnostics.Process.Start("explorer.exe", this.backupLocationTextBox.Text);
+            // The system's opener receives the text box value and opens that folder.
+            norbelix.InvoiceSolution.Common.General.OpenWithShell(this.backupLocationTextBox.Text);
         }
 
         private void BackupLocationButton_Click(object sender, System.EventArgs e)
