@@ -203,6 +203,8 @@ public class StartupTests
             var windowMenu = (ToolStripMenuItem)((MenuStrip)Find(main, "mainFormMenuStrip")).Items["windowMenuItem"];
             windowMenu.ShowDropDown();
             Application.DoEvents();
+            // An open drop-down outliving its window fails in its next paint.
+            windowMenu.HideDropDown();
 
             Assert.Equal(main.MdiChildren.Select(child => child.Text),
                 windowMenu.DropDownItems.Cast<ToolStripItem>().Select(item => item.Text.Substring(item.Text.IndexOf(" ") + 1)));
