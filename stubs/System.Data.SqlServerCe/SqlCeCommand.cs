@@ -62,18 +62,13 @@ namespace System.Data.SqlServerCe
     {
         public SqlCeParameter(string parameterName, SqlDbType dbType) : this(parameterName, dbType, 0) { }
 
+        /// <summary>SQLite types a value by itself, so the type and size are not kept.</summary>
         public SqlCeParameter(string parameterName, SqlDbType dbType, int size)
         {
             ParameterName = parameterName;
-            SqlDbType = dbType;
-            Size = size;
         }
 
-        public string ParameterName { get; set; }
-
-        public SqlDbType SqlDbType { get; set; }
-
-        public int Size { get; set; }
+        public string ParameterName { get; private set; }
 
         public object Value { get; set; }
     }
@@ -81,14 +76,9 @@ namespace System.Data.SqlServerCe
     /// <summary>
     /// Parameters found by name without regard to case or a leading "@".
     /// </summary>
-    public sealed class SqlCeParameterCollection : IEnumerable
+    public sealed class SqlCeParameterCollection
     {
         private readonly List<SqlCeParameter> list = new List<SqlCeParameter>();
-
-        public int Count
-        {
-            get { return list.Count; }
-        }
 
         public SqlCeParameter this[string parameterName]
         {
@@ -126,11 +116,6 @@ namespace System.Data.SqlServerCe
             list.Clear();
         }
 
-        public IEnumerator GetEnumerator()
-        {
-            return list.GetEnumerator();
-        }
-
         internal SqlCeParameter Find(string parameterName)
         {
             return list.Find(p => string.Equals(p.ParameterName.TrimStart('@'), parameterName.TrimStart('@'), StringComparison.OrdinalIgnoreCase));
@@ -140,7 +125,7 @@ namespace System.Data.SqlServerCe
     /// <summary>
     /// A forward-only reader over rows already read, typed as SQL Server Compact types them.
     /// </summary>
-    public sealed class SqlCeDataReader : IDisposable
+    public sealed class SqlCeDataReader
     {
         private readonly string[] names;
         private readonly List<object[]> rows;
@@ -153,14 +138,7 @@ namespace System.Data.SqlServerCe
             RecordsAffected = recordsAffected;
         }
 
-        public int FieldCount
-        {
-            get { return names.Length; }
-        }
-
-        public int RecordsAffected { get; private set; }
-
-        public bool IsClosed { get; private set; }
+        internal int RecordsAffected { get; private set; }
 
         public object this[int ordinal]
         {
@@ -177,11 +155,6 @@ namespace System.Data.SqlServerCe
             return ++position < rows.Count;
         }
 
-        public string GetName(int ordinal)
-        {
-            return names[ordinal];
-        }
-
         public int GetOrdinal(string name)
         {
             int ordinal = Array.FindIndex(names, n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
@@ -192,11 +165,6 @@ namespace System.Data.SqlServerCe
             return ordinal;
         }
 
-        public object GetValue(int ordinal)
-        {
-            return this[ordinal];
-        }
-
         public bool IsDBNull(int ordinal)
         {
             return this[ordinal] == DBNull.Value;
@@ -204,12 +172,6 @@ namespace System.Data.SqlServerCe
 
         public void Close()
         {
-            IsClosed = true;
-        }
-
-        public void Dispose()
-        {
-            Close();
         }
     }
 }

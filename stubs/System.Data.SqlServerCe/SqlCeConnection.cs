@@ -40,16 +40,11 @@ namespace System.Data.SqlServerCe
             SqliteFunction.RegisterFunction(typeof(LikeFunction));
         }
 
+        private readonly string connectionString;
+
         public SqlCeConnection(string connectionString)
         {
-            ConnectionString = connectionString;
-        }
-
-        public string ConnectionString { get; set; }
-
-        public ConnectionState State
-        {
-            get { return Inner == null ? ConnectionState.Closed : ConnectionState.Open; }
+            this.connectionString = connectionString;
         }
 
         internal SqliteConnection Inner { get; private set; }
@@ -59,7 +54,7 @@ namespace System.Data.SqlServerCe
 
         public void Open()
         {
-            var builder = new DbConnectionStringBuilder { ConnectionString = ConnectionString };
+            var builder = new DbConnectionStringBuilder { ConnectionString = connectionString };
             string path = builder["Data Source"].ToString().Replace('\\', Path.DirectorySeparatorChar);
             var connection = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = path, FailIfMissing = true }.ToString());
             try
@@ -103,7 +98,7 @@ namespace System.Data.SqlServerCe
     /// <summary>
     /// A transaction over the whole connection; not committed means rolled back.
     /// </summary>
-    public sealed class SqlCeTransaction : IDisposable
+    public sealed class SqlCeTransaction
     {
         private SqlCeConnection connection;
 
@@ -125,14 +120,6 @@ namespace System.Data.SqlServerCe
         public void Rollback()
         {
             End("ROLLBACK");
-        }
-
-        public void Dispose()
-        {
-            if (connection != null && connection.Inner != null)
-            {
-                Rollback();
-            }
         }
 
         private void End(string statement)
