@@ -1,6 +1,5 @@
 // Stand-in for Microsoft SQL Server Compact (System.Data.SqlServerCe): commands, parameters and
 // the data reader. See SqlCeConnection.cs.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace System.Data.SqlServerCe

@@ -16,7 +16,6 @@ namespace System.Data.SqlServerCe
     /// </summary>
     public enum CommitMode
     {
-        Deferred,
         Immediate
     }
 
@@ -109,7 +108,7 @@ namespace System.Data.SqlServerCe
 
         public void Commit()
         {
-            Commit(CommitMode.Deferred);
+            End("COMMIT");
         }
 
         public void Commit(CommitMode mode)
