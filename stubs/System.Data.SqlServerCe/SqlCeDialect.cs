@@ -69,7 +69,7 @@ namespace System.Data.SqlServerCe
                 {
                     GiveIdentity(connection, match.Groups[1].Value);
                 }
-                if ((match = Regex.Match(text, @"^\s*DROP\s+TABLE\s+" + Name, Options)).Success && HasIdentities(connection))
+                if ((match = Regex.Match(text, @"^\s*DROP\s+TABLE\s+" + Name, Options)).Success)
                 {
                     Raw(connection, "DELETE FROM __Identity WHERE TableName = @p0", match.Groups[1].Value);
                 }
@@ -100,8 +100,7 @@ namespace System.Data.SqlServerCe
             });
             s = Regex.Replace(s, "@@IDENTITY", connection.LastIdentity.HasValue ? connection.LastIdentity.ToString() : "NULL", Options);
             s = Regex.Replace(s, @"(?<![\w.@\u0001])(\d+)(?=[a-z_])", "$1 ", Options);
-            s = Regex.Replace(s, @"\bDATEADD\s*\(\s*(\w+)\s*,([^,]+),((?:[^()]|\([^()]*\))+)\)", m => "datetime(" + m.Groups[3].Value + ", (" + m.Groups[2].Value
-                + ") || ' " + (m.Groups[1].Value.StartsWith("d", StringComparison.OrdinalIgnoreCase) ? "days" : m.Groups[1].Value.StartsWith("y", StringComparison.OrdinalIgnoreCase) ? "years" : "months") + "')", Options);
+            s = Regex.Replace(s, @"\bDATEADD\s*\(\s*d\s*,([^,]+),((?:[^()]|\([^()]*\))+)\)", "datetime($2, ($1) || ' days')", Options);
             s = Regex.Replace(s, @"\bGETDATE\s*\(\s*\)", "datetime('now', 'localtime')", Options);
             s = Regex.Replace(s, @"\bNEWID\s*\(\s*\)", "randomblob(16)", Options);
             // Decimal division and sums: SQLite keeps whole numbers in NUMERIC columns as integers.
@@ -139,8 +138,6 @@ namespace System.Data.SqlServerCe
                 items[i] = Collate(items[i]);
             }
             Raw(connection, "CREATE TABLE " + table + " (" + string.Join(", ", items) + ")");
-            Raw(connection, "CREATE TABLE IF NOT EXISTS __Identity (TableName NVARCHAR(128) COLLATE NOCASE PRIMARY KEY, ColumnName NVARCHAR(128) COLLATE NOCASE, NextValue INT, Step INT)");
-            Raw(connection, "DELETE FROM __Identity WHERE TableName = @p0", table);
             if (column != null)
             {
                 Raw(connection, "INSERT INTO __Identity VALUES (@p0, @p1, @p2, @p3)", table, column, seed, step);
@@ -176,8 +173,7 @@ namespace System.Data.SqlServerCe
                 EditTable(connection, table, items =>
                 {
                     int i = items.FindIndex(item => string.Equals(ColumnName(item), column, StringComparison.OrdinalIgnoreCase));
-                    string kept = string.Concat(Regex.Matches(items[i], @"\s+(DEFAULT\s+(\([^)]*\)|'[^']*'|\S+)|PRIMARY\s+KEY|REFERENCES\s+\w+\s*\([^)]*\))", Options).Cast<Match>().Select(m => m.Value));
-                    items[i] = Collate(column + " " + type + (notNull ? " NOT NULL" : " NULL") + kept);
+                    items[i] = Collate(column + " " + type + (notNull ? " NOT NULL" : " NULL"));
                 });
             }
             else if (kind == "ADD CONSTRAINT" && (match = Regex.Match(rest, "^" + Name + @"\s+FOREIGN\s+KEY\s*\(\s*" + Name + @"\s*\)\s*REFERENCES\s+" + Name + @"\s*\(\s*" + Name + @"\s*\)\s*$", Options)).Success)
@@ -234,10 +230,6 @@ namespace System.Data.SqlServerCe
         /// </summary>
         private static void GiveIdentity(SqlCeConnection connection, string table)
         {
-            if (!HasIdentities(connection))
-            {
-                return;
-            }
             SqlCeDataReader identity = Raw(connection, "SELECT ColumnName, NextValue, Step FROM __Identity WHERE TableName = @p0", table);
             if (!identity.Read())
             {
@@ -253,11 +245,6 @@ namespace System.Data.SqlServerCe
                 next += step;
             }
             Raw(connection, "UPDATE __Identity SET NextValue = @p0 WHERE TableName = @p1", next, table);
-        }
-
-        private static bool HasIdentities(SqlCeConnection connection)
-        {
-            return Count(connection, "SELECT COUNT(*) FROM sqlite_master WHERE name = '__Identity'") > 0;
         }
 
         private static SqlCeDataReader Raw(SqlCeConnection connection, string text, params object[] values)
@@ -320,10 +307,8 @@ namespace System.Data.SqlServerCe
                     }
                     type = (type ?? string.Empty).ToUpperInvariant();
                     row[i] = value is string ? (type.StartsWith("DATETIME") ? DateTime.Parse((string)value, CultureInfo.InvariantCulture) : value)
-                        : value is double || type.StartsWith("NUMERIC") || type.StartsWith("DECIMAL") ? Convert.ToDecimal(value)
+                        : value is double || type.StartsWith("NUMERIC") ? Convert.ToDecimal(value)
                         : type.StartsWith("TINYINT") ? Convert.ToByte(value)
-                        : type.StartsWith("SMALLINT") ? Convert.ToInt16(value)
-                        : type.StartsWith("BIT") ? Convert.ToBoolean(value)
                         : (object)Convert.ToInt32(value);
                 }
             }
