@@ -10,7 +10,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
     using ZedGraph;
 
     public enum GradientStyle { None, TopBottom }
-    public enum LightStyle { None, Simplistic, Realistic }
+    public enum LightStyle { None, Realistic }
     public enum DateTimeIntervalType { Auto, NotSet }
     public enum ChartImageWrapMode { Tile, Unscaled }
     public enum ChartColorPalette { None }
@@ -142,7 +142,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
         public GradientStyle BackGradientStyle { get; set; }
         public Color BackSecondaryColor { get; set; } = Color.Empty;
         public ChartColorPalette Palette { get; set; }
-        public Color[] PaletteCustomColors { get; set; } = new Color[0];
+        public Color[] PaletteCustomColors { get; set; }
 
         public void BeginInit()
         {
@@ -162,10 +162,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
         /// <summary>
         /// Builds the ZedGraph pane from the chart's settings and points.
         /// </summary>
-        public void Draw()
+        private void Draw()
         {
             GraphPane pane = this.graph.GraphPane;
-            ChartArea area = this.ChartAreas.Count > 0 ? this.ChartAreas[0] : new ChartArea();
+            ChartArea area = this.ChartAreas[0];
             pane.CurveList.Clear();
             pane.GraphObjList.Clear();
             pane.IsFontsScaled = false;
@@ -204,7 +204,7 @@ namespace System.Windows.Forms.DataVisualization.Charting
                 }
 
                 count = Math.Max(count, points.Count);
-                Color color = this.PaletteCustomColors.Length > 0 ? this.PaletteCustomColors[s % this.PaletteCustomColors.Length] : Color.SteelBlue;
+                Color color = this.PaletteCustomColors[s % this.PaletteCustomColors.Length];
                 BarItem bar = pane.AddBar(series.Name, points, color);
                 bar.Bar.Fill = new Fill(color);
                 bar.Bar.Border.Color = series.BorderColor.IsEmpty ? color : series.BorderColor;
@@ -232,13 +232,10 @@ namespace System.Windows.Forms.DataVisualization.Charting
             target.Title.IsVisible = !string.IsNullOrEmpty(source.Title);
             target.Title.FontSpec.IsBold = false;
             target.Scale.FontSpec.FontColor = source.LabelStyle.ForeColor;
-            if (source.LabelStyle.Font != null)
-            {
-                target.Scale.FontSpec.Family = source.LabelStyle.Font.FontFamily.Name;
-                target.Scale.FontSpec.Size = source.LabelStyle.Font.SizeInPoints;
-                target.Title.FontSpec.Family = source.LabelStyle.Font.FontFamily.Name;
-                target.Title.FontSpec.Size = source.LabelStyle.Font.SizeInPoints + 1;
-            }
+            target.Scale.FontSpec.Family = source.LabelStyle.Font.FontFamily.Name;
+            target.Scale.FontSpec.Size = source.LabelStyle.Font.SizeInPoints;
+            target.Title.FontSpec.Family = source.LabelStyle.Font.FontFamily.Name;
+            target.Title.FontSpec.Size = source.LabelStyle.Font.SizeInPoints + 1;
 
             // "{0:#,#.}" in the original becomes the plain format string "#,#." in ZedGraph.
             string format = source.LabelStyle.Format ?? string.Empty;
