@@ -18,7 +18,6 @@ namespace System.Data.SqlServerCe
         {
             CommandText = commandText;
             Connection = connection;
-            CommandType = CommandType.Text;
             Parameters = new SqlCeParameterCollection();
         }
 

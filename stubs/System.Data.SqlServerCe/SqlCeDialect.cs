@@ -11,9 +11,9 @@ namespace System.Data.SqlServerCe
     /// <summary>
     /// Runs SQL Server Compact SQL on SQLite. Tables keep their SQL Server Compact column types
     /// (Mono.Data.Sqlite types values by them) and text columns get COLLATE NOCASE. An identity
-    /// column is a plain INT whose next value and step are kept in the table __Identity and given
-    /// to the rows an INSERT leaves without one. ALTER COLUMN and ADD/DROP CONSTRAINT rewrite the
-    /// table's definition in sqlite_master, as SQLite cannot alter a column.
+    /// column is a plain INT whose next value and step are kept in the table __Identity (the seed
+    /// has it) and given to the rows an INSERT leaves without one. ALTER COLUMN and ADD/DROP
+    /// CONSTRAINT rewrite the table's definition in sqlite_master, as SQLite cannot alter a column.
     /// </summary>
     internal static class SqlCeDialect
     {
