@@ -18,7 +18,6 @@ namespace norbelix.InvoiceSolution.Common.Dto{
 
 		public int VatId{
 			get{ return vatId; }
-			set{ vatId = value; }
 		}
 
 		public decimal Amount{

@@ -20,17 +20,14 @@ namespace norbelix.InvoiceSolution.Common.Dto{
 
 		public int VatId{
 			get{ return vatId; }
-			set{ vatId = value; }
 		}
 
 		public int ItemId{
 			get{ return itemId; }
-			set{ itemId = value; }
 		}
 
 		public decimal Amount{
 			get{ return amount; }
-			set{ amount = value; }
 		}
 	}
 }

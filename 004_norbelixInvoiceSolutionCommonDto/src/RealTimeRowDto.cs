@@ -22,22 +22,18 @@ namespace norbelix.InvoiceSolution.Common.Dto{
 
 		public decimal VatValue{
 			get{ return vatValue; }
-			set{ vatValue = value; }
 		}
 
 		public decimal Amount{
 			get{ return amount; }
-			set{ amount = value; }
 		}
 
 		public bool IsRot{
 			get{ return isRot; }
-			set{ isRot = value; }
 		}
 
 		public decimal Discount{
 			get{ return discount; }
-			set{ discount = value; }
 		}
 
 		/// <summary>

@@ -22,7 +22,6 @@ namespace norbelix.InvoiceSolution.Common{
 
 		public string Field{
 			get{ return field; }
-			set{ field = value; }
 		}
 
 		/// <summary>
@@ -30,7 +29,6 @@ namespace norbelix.InvoiceSolution.Common{
 		/// </summary>
 		public int RowIndex{
 			get{ return rowIndex; }
-			set{ rowIndex = value; }
 		}
 	}
 }

@@ -23,19 +23,16 @@ namespace norbelix.Windows.Controls
         public int VatId
         {
             get { return vatId; }
-            set { vatId = value; }
         }
 
         public int ItemId
         {
             get { return itemId; }
-            set { itemId = value; }
         }
 
         public decimal Amount
         {
             get { return amount; }
-            set { amount = value; }
         }
     }
 }

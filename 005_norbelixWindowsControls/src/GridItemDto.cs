@@ -27,31 +27,26 @@ namespace norbelix.Windows.Controls
         public int ItemId
         {
             get { return itemId; }
-            set { itemId = value; }
         }
 
         public string ItemName
         {
             get { return itemName; }
-            set { itemName = value; }
         }
 
         public decimal UnitPrice
         {
             get { return unitPrice; }
-            set { unitPrice = value; }
         }
 
         public int VatId
         {
             get { return vatId; }
-            set { vatId = value; }
         }
 
         public decimal VatValue
         {
             get { return vatValue; }
-            set { vatValue = value; }
         }
     }
 }

@@ -25,25 +25,21 @@ namespace norbelix.Windows.Controls
         public decimal VatValue
         {
             get { return vatValue; }
-            set { vatValue = value; }
         }
 
         public decimal Amount
         {
             get { return amount; }
-            set { amount = value; }
         }
 
         public bool IsRot
         {
             get { return isRot; }
-            set { isRot = value; }
         }
 
         public decimal Discount
         {
             get { return discount; }
-            set { discount = value; }
         }
     }
 }

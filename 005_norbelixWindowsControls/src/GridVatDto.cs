@@ -21,7 +21,6 @@ namespace norbelix.Windows.Controls
         public int VatId
         {
             get { return vatId; }
-            set { vatId = value; }
         }
 
         public decimal VatValue
