@@ -20,7 +20,6 @@ namespace norbelix.InvoiceSolution.Forms
         #region Fields
 
         private InvoiceDto invoiceDto;
-        private IList<CustomerDto> customers;
         private IList<VatDto> vats;
         private IList<GridRowDto> deletedRows = new List<GridRowDto>();
         private IList<Label> vatLabels = new List<Label>();
@@ -187,7 +186,6 @@ namespace norbelix.InvoiceSolution.Forms
         internal void RefreshVat(IList<VatDto> list)
         {
             this.vats = list;
-            this.vatComboBox.SelectedIndexChanged -= this.Row_Changed;
             object vatId = this.vatComboBox.SelectedValue;
             this.vatComboBox.DataSource = list;
             this.vatComboBox.ValueMember = "VatId";
@@ -196,7 +194,6 @@ namespace norbelix.InvoiceSolution.Forms
             {
                 this.vatComboBox.SelectedValue = vatId;
             }
-            this.vatComboBox.SelectedIndexChanged += this.Row_Changed;
         }
 
         internal void RefreshItem(IList<ItemDto> list)
@@ -216,7 +213,6 @@ namespace norbelix.InvoiceSolution.Forms
         {
             bool loadState = this.isLoadState;
             this.isLoadState = true;
-            this.customers = list;
             this.customerComboBox.DataSource = list;
             this.customerComboBox.ValueMember = "CustomerId";
             this.customerComboBox.DisplayMember = "CustomerName";
@@ -583,7 +579,7 @@ namespace norbelix.InvoiceSolution.Forms
             //  The amount follows quantity and price while both are given.
             decimal quantity = ToDecimal(this.quantityTextBox.Text);
             decimal unitPrice = ToDecimal(this.unitPriceTextBox.Text);
-            if (quantity != 0 && unitPrice != 0 && (sender == this.quantityTextBox || sender == this.unitPriceTextBox))
+            if (quantity != 0 && unitPrice != 0)
             {
                 this.amountTextBox.Text = ToText(quantity * unitPrice);
             }
