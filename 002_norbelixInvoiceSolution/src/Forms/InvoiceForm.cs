@@ -334,7 +334,7 @@ namespace norbelix.InvoiceSolution.Forms
         }
 
         /// <summary>
-        /// Discount rows are made by the form from the customer's discount: item -1, discount -1.
+        /// Discount rows are made by the form from the customer's discount: item -1, discount 1.
         /// </summary>
         private static bool IsDiscountRow(GridRowDto row)
         {
