@@ -34,6 +34,7 @@ namespace norbelix.InvoiceSolution.Forms
             this.reminderTextBox.TabIndex = 0;
             this.reminderTextBox.Font = new System.Drawing.Font("Arial", 14.6F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Pixel);
             this.reminderTextBox.MaxLength = 1000;
+            this.reminderTextBox.AcceptsReturn = true;
             this.reminderTextBox.Multiline = true;
             this.reminderTextBox.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             // 
