@@ -20,7 +20,6 @@ namespace norbelix.InvoiceSolution.Forms
         #region Fields
 
         private InvoiceDto invoiceDto;
-        private IList<CustomerDto> customers;
         private IList<VatDto> vats;
         private IList<GridRowDto> deletedRows = new List<GridRowDto>();
         private IList<Label> vatLabels = new List<Label>();
@@ -187,7 +186,6 @@ namespace norbelix.InvoiceSolution.Forms
         internal void RefreshVat(IList<VatDto> list)
         {
             this.vats = list;
-            this.vatComboBox.SelectedIndexChanged -= this.Row_Changed;
             object vatId = this.vatComboBox.SelectedValue;
             this.vatComboBox.DataSource = list;
             this.vatComboBox.ValueMember = "VatId";
@@ -196,7 +194,6 @@ namespace norbelix.InvoiceSolution.Forms
             {
                 this.vatComboBox.SelectedValue = vatId;
             }
-            this.vatComboBox.SelectedIndexChanged += this.Row_Changed;
         }
 
         internal void RefreshItem(IList<ItemDto> list)
@@ -216,7 +213,6 @@ namespace norbelix.InvoiceSolution.Forms
         {
             bool loadState = this.isLoadState;
             this.isLoadState = true;
-            this.customers = list;
             this.customerComboBox.DataSource = list;
             this.customerComboBox.ValueMember = "CustomerId";
             this.customerComboBox.DisplayMember = "CustomerName";
@@ -338,7 +334,7 @@ namespace norbelix.InvoiceSolution.Forms
         }
 
         /// <summary>
-        /// Discount rows are made by the form from the customer's discount: item -1, discount -1.
+        /// Discount rows are made by the form from the customer's discount: item -1, discount 1.
         /// </summary>
         private static bool IsDiscountRow(GridRowDto row)
         {
@@ -506,26 +502,15 @@ namespace norbelix.InvoiceSolution.Forms
         }
 
         /// <summary>
-        /// Shows net, VAT per rate, rounding and total. With prices including VAT the amounts are
-        /// taken back to net first, as the saved invoice does.
+        /// Shows net, VAT per rate, rounding and total, worked out from the rows as for the saved
+        /// invoice.
         /// </summary>
         private void ShowSums()
         {
-            IList<GridRealTimeRowDto> rows = new List<GridRealTimeRowDto>();
-            foreach (GridRowDto row in this.GetRows())
-            {
-                if (row.Amount != 0)
-                {
-                    decimal amount = row.Amount;
-                    if (CompanySetting.IsVatPrice)
-                    {
-                        amount = amount / (1 + (row.GridVatDto.VatValue / 100));
-                    }
-                    rows.Add(new GridRealTimeRowDto(row.GridVatDto.VatValue, amount, row.IsRot, row.Discount));
-                }
-            }
-
-            RealTimeDto dto = RealTime.Get(ConvertTo.List(rows), this.invoiceDto.IsCreditInvoice, this.isRot);
+            InvoiceDto sumsDto = new InvoiceDto();
+            sumsDto.IsCreditInvoice = this.invoiceDto.IsCreditInvoice;
+            sumsDto.SetRowList(ConvertTo.List(this.GetRows()));
+            RealTimeDto dto = Invoice.GetRealTimeDto(sumsDto, this.isRot);
 
             foreach (Label label in this.vatLabels)
             {
@@ -583,7 +568,7 @@ namespace norbelix.InvoiceSolution.Forms
             //  The amount follows quantity and price while both are given.
             decimal quantity = ToDecimal(this.quantityTextBox.Text);
             decimal unitPrice = ToDecimal(this.unitPriceTextBox.Text);
-            if (quantity != 0 && unitPrice != 0 && (sender == this.quantityTextBox || sender == this.unitPriceTextBox))
+            if (quantity != 0 && unitPrice != 0)
             {
                 this.amountTextBox.Text = ToText(quantity * unitPrice);
             }
