@@ -169,9 +169,9 @@ namespace norbelix.InvoiceSolution.Reports
         protected System.Windows.Forms.Panel panel2;
         protected System.Windows.Forms.Button printButton;
         protected System.Windows.Forms.Button pdfButton;
-        protected System.Windows.Forms.Button mailButton;
+        private System.Windows.Forms.Button mailButton;
         protected System.Windows.Forms.Button invoiceButton;
-        protected System.Windows.Forms.Label zoomLabel;
+        private System.Windows.Forms.Label zoomLabel;
         protected System.Windows.Forms.NumericUpDown zoomUpDown;
         protected System.Drawing.Printing.PrintDocument printDocument;
         protected System.Windows.Forms.Timer timer;
