@@ -2,17 +2,15 @@ namespace norbelix.InvoiceSolution.Dialogs
 {
     partial class PrintAdjustmentForm
     {
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Label descriptionLabel;
-        private System.Windows.Forms.Label xLabel;
-        private System.Windows.Forms.NumericUpDown xNumericUpDown;
-        private System.Windows.Forms.Label yLabel;
-        private System.Windows.Forms.NumericUpDown yNumericUpDown;
-        private System.Windows.Forms.Button testPrintButton;
-        private System.Windows.Forms.Button okButton;
-        private System.Windows.Forms.Button cancelButton;
-        private norbelix.InvoiceSolution.CustomControls.BottomPanel bottomPanel;
+        /// <summary>
+        /// Required designer variable.
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
 
+        /// <summary>
+        /// Clean up any resources being used.
+        /// </summary>
+        /// <param name="disposing">true if managed resources should be disposed; otherwise, false.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
@@ -22,6 +20,12 @@ namespace norbelix.InvoiceSolution.Dialogs
             base.Dispose(disposing);
         }
 
+        #region Windows Form Designer generated code
+
+        /// <summary>
+        /// Required method for Designer support - do not modify
+        /// the contents of this method with the code editor.
+        /// </summary>
         private void InitializeComponent()
         {
             this.components = new System.ComponentModel.Container();
@@ -36,6 +40,7 @@ namespace norbelix.InvoiceSolution.Dialogs
             this.bottomPanel = new norbelix.InvoiceSolution.CustomControls.BottomPanel(this.components);
             ((System.ComponentModel.ISupportInitialize)(this.xNumericUpDown)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.yNumericUpDown)).BeginInit();
+            this.bottomPanel.SuspendLayout();
             this.SuspendLayout();
             // 
             // descriptionLabel
@@ -82,35 +87,52 @@ namespace norbelix.InvoiceSolution.Dialogs
             // 
             // testPrintButton
             // 
+            this.testPrintButton.BackColor = System.Drawing.Color.FromArgb(241, 241, 241);
+            this.testPrintButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(198, 198, 198);
+            this.testPrintButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(233, 233, 233);
+            this.testPrintButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.testPrintButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
             this.testPrintButton.Location = new System.Drawing.Point(12, 112);
             this.testPrintButton.Name = "testPrintButton";
             this.testPrintButton.Size = new System.Drawing.Size(110, 23);
             this.testPrintButton.TabIndex = 5;
             this.testPrintButton.Text = "Print test page";
-            this.testPrintButton.UseVisualStyleBackColor = true;
+            this.testPrintButton.UseVisualStyleBackColor = false;
             // 
             // okButton
             // 
-            this.okButton.Location = new System.Drawing.Point(216, 112);
+            this.okButton.BackColor = System.Drawing.Color.FromArgb(241, 241, 241);
+            this.okButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(198, 198, 198);
+            this.okButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(233, 233, 233);
+            this.okButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.okButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.okButton.Location = new System.Drawing.Point(216, 9);
             this.okButton.Name = "okButton";
             this.okButton.Size = new System.Drawing.Size(75, 23);
             this.okButton.TabIndex = 6;
             this.okButton.Text = "OK";
-            this.okButton.UseVisualStyleBackColor = true;
+            this.okButton.UseVisualStyleBackColor = false;
             this.okButton.DialogResult = System.Windows.Forms.DialogResult.OK;
             // 
             // cancelButton
             // 
-            this.cancelButton.Location = new System.Drawing.Point(297, 112);
+            this.cancelButton.BackColor = System.Drawing.Color.FromArgb(241, 241, 241);
+            this.cancelButton.FlatAppearance.BorderColor = System.Drawing.Color.FromArgb(198, 198, 198);
+            this.cancelButton.FlatAppearance.MouseDownBackColor = System.Drawing.Color.FromArgb(233, 233, 233);
+            this.cancelButton.FlatAppearance.MouseOverBackColor = System.Drawing.Color.FromArgb(250, 250, 250);
+            this.cancelButton.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.cancelButton.Location = new System.Drawing.Point(297, 9);
             this.cancelButton.Name = "cancelButton";
             this.cancelButton.Size = new System.Drawing.Size(75, 23);
             this.cancelButton.TabIndex = 7;
             this.cancelButton.Text = "Cancel";
-            this.cancelButton.UseVisualStyleBackColor = true;
+            this.cancelButton.UseVisualStyleBackColor = false;
             this.cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             // 
             // bottomPanel
             // 
+            this.bottomPanel.Controls.Add(this.okButton);
+            this.bottomPanel.Controls.Add(this.cancelButton);
             this.bottomPanel.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.bottomPanel.Location = new System.Drawing.Point(0, 146);
             this.bottomPanel.MaximumSize = new System.Drawing.Size(0, 44);
@@ -126,8 +148,6 @@ namespace norbelix.InvoiceSolution.Dialogs
             this.BackColor = System.Drawing.Color.White;
             this.ClientSize = new System.Drawing.Size(384, 190);
             this.Controls.Add(this.bottomPanel);
-            this.Controls.Add(this.cancelButton);
-            this.Controls.Add(this.okButton);
             this.Controls.Add(this.testPrintButton);
             this.Controls.Add(this.yNumericUpDown);
             this.Controls.Add(this.yLabel);
@@ -146,8 +166,21 @@ namespace norbelix.InvoiceSolution.Dialogs
             this.Text = "Print adjustment";
             ((System.ComponentModel.ISupportInitialize)(this.xNumericUpDown)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.yNumericUpDown)).EndInit();
+            this.bottomPanel.ResumeLayout(false);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
+
+        #endregion
+
+        private System.Windows.Forms.Label descriptionLabel;
+        private System.Windows.Forms.Label xLabel;
+        private System.Windows.Forms.NumericUpDown xNumericUpDown;
+        private System.Windows.Forms.Label yLabel;
+        private System.Windows.Forms.NumericUpDown yNumericUpDown;
+        private System.Windows.Forms.Button testPrintButton;
+        private System.Windows.Forms.Button okButton;
+        private System.Windows.Forms.Button cancelButton;
+        private norbelix.InvoiceSolution.CustomControls.BottomPanel bottomPanel;
     }
 }

@@ -13,12 +13,18 @@ namespace norbelix.InvoiceSolution.Dialogs
     /// </summary>
     public partial class PrintAdjustmentForm : Form
     {
+        #region Constructor
+
         public PrintAdjustmentForm()
         {
             this.InitializeComponent();
             this.SetResources();
             this.testPrintButton.Click += this.TestPrintButton_Click;
         }
+
+        #endregion
+
+        #region Public Methods
 
         /// <summary>
         /// Starts at the saved offset and returns the one shown when the dialog closes.
@@ -31,6 +37,10 @@ namespace norbelix.InvoiceSolution.Dialogs
 
             return new Point((int)this.xNumericUpDown.Value, (int)this.yNumericUpDown.Value);
         }
+
+        #endregion
+
+        #region Private Methods
 
         private void TestPrintButton_Click(object sender, EventArgs e)
         {
@@ -72,5 +82,7 @@ namespace norbelix.InvoiceSolution.Dialogs
             this.okButton.Text = Resources.PrintAdjustmentForm.String6;
             this.cancelButton.Text = Resources.PrintAdjustmentForm.String7;
         }
+
+        #endregion
     }
 }
