@@ -15,6 +15,8 @@ using norbelix.InvoiceSolution.Reports;
 using PdfSharp.Pdf.IO;
 using Xunit;
 using InvoiceFormTexts = norbelix.InvoiceSolution.Forms.Resources.InvoiceForm;
+using static BusinessTests;
+using static FormDriver;
 
 /// <summary>
 /// The invoice jobs as the user does them: the invoice form, the manage lists, the reminder, the
@@ -23,50 +25,6 @@ using InvoiceFormTexts = norbelix.InvoiceSolution.Forms.Resources.InvoiceForm;
 public class InvoiceTests
 {
     private static readonly DateTime March = new DateTime(2020, 3, 2);
-
-    private static void Start()
-    {
-        DatabaseTests.UseNewSeed();
-        Assert.True(Static.UpdateDatabase());
-        Static.GetProgramSetting();
-        Static.GetCompanySetting();
-    }
-
-    private static T Field<T>(object owner, string name)
-    {
-        for (Type type = owner.GetType(); ; type = type.BaseType)
-        {
-            FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
-            if (field != null) return (T)field.GetValue(owner);
-        }
-    }
-
-    private static void Click(object form, string name)
-    {
-        object control = Field<object>(form, name);
-        if (control is ToolStripItem) ((ToolStripItem)control).PerformClick(); else ((Button)control).PerformClick();
-        Application.DoEvents();
-    }
-
-    /// <summary>
-    /// Runs the action on the first visible open form that matches, once it shows (modal dialogs
-    /// run their own message loop, which drives the timer).
-    /// </summary>
-    private static IDisposable Answer(Func<Form, bool> match, Action<Form> action)
-    {
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-            if (form == null) return;
-            timer.Dispose();
-            action(form);
-        };
-        timer.Start();
-        return timer;
-    }
-
-    private static bool IsMessageBox(Form form) => form.GetType().Name == "MessageBoxForm";
 
     private static void AddRow(InvoiceForm form, string text, string quantity, string price, decimal vat)
     {
@@ -95,11 +53,6 @@ public class InvoiceTests
         }
     }
 
-    private static int NewCustomer(decimal discount)
-    {
-        return new Customer(new CustomerDto { CustomerName = "Berg AB", Terms = 30, Discount = discount }).Insert().Id;
-    }
-
     private static void CloseAll<T>() where T : Form
     {
         Application.OpenForms.OfType<T>().ToList().ForEach(form => form.Dispose());
@@ -109,7 +62,7 @@ public class InvoiceTests
     public void NewInvoiceForDiscountedCustomerSavedWithSumsAndNumber()
     {
         Start();
-        InvoiceDto dto = Invoice.Get(SaveNewInvoice(NewCustomer(10), March));
+        InvoiceDto dto = Invoice.Get(SaveNewInvoice(NewCustomer("Berg AB", 10), March));
 
         Assert.Equal(1, dto.InvoiceNo);
         Assert.Equal(new[] { 800m, 250m, -25m, -80m }, dto.RowList.Select(row => row.Amount).ToArray());
@@ -140,7 +93,7 @@ public class InvoiceTests
     public void ReopenedInvoiceWithARowChangedAndOneDeleted()
     {
         Start();
-        int id = SaveNewInvoice(NewCustomer(10), March);
+        int id = SaveNewInvoice(NewCustomer("Berg AB", 10), March);
         using (var form = new InvoiceForm())
         {
             form.Display(id);
@@ -162,7 +115,7 @@ public class InvoiceTests
     public void CopySavedAsANewInvoiceOfToday()
     {
         Start();
-        int id = SaveNewInvoice(NewCustomer(10), March);
+        int id = SaveNewInvoice(NewCustomer("Berg AB", 10), March);
         int copyId;
         using (var form = new InvoiceForm())
         {
@@ -180,7 +133,7 @@ public class InvoiceTests
     public void CreditInvoiceFromTheCreditList()
     {
         Start();
-        int id = SaveNewInvoice(NewCustomer(10), March);
+        int id = SaveNewInvoice(NewCustomer("Berg AB", 10), March);
         using (var manage = new ManageCreditInvoiceForm())
         {
             manage.Display();
@@ -203,7 +156,7 @@ public class InvoiceTests
     public void PaidFromThePaymentList()
     {
         Start();
-        int id = SaveNewInvoice(NewCustomer(0), March);
+        int id = SaveNewInvoice(NewCustomer("Berg AB"), March);
         using (var manage = new ManagePaymentForm())
         {
             manage.Display();
@@ -228,7 +181,7 @@ public class InvoiceTests
         CompanySetting.ReminderFee = 50;
         CompanySetting.ReminderFeeText = "Reminder fee";
         CompanySetting.ShowPrintDialog = false;
-        int id = SaveNewInvoice(NewCustomer(0), March);
+        int id = SaveNewInvoice(NewCustomer("Berg AB"), March);
         using (var manage = new ManageReminderForm())
         {
             manage.Display();
@@ -237,7 +190,7 @@ public class InvoiceTests
                 Click(manage, "expiredButton");
                 Field<ListView>(manage, "resultListView").Items[0].Selected = true;
                 Click(manage, "remindButton");
-                using (Answer(form => form is InvoiceReportForm, report =>
+                using (Answer<InvoiceReportForm>(report =>
                 {
                     Field<PrintDocument>(report, "printDocument").BeginPrint += (s, e) => e.Cancel = true;
                     Click(report, "printButton");
@@ -261,13 +214,7 @@ public class InvoiceTests
         {
             PdfSharp.Fonts.GlobalFontSettings.FontResolver = new PdfSharp.Snippets.Font.FailsafeFontResolver();
         }
-        var dto = new InvoiceDto { CustomerDto = Customer.Get(NewCustomer(0)), InvoiceDate = March, DueDate = March.AddDays(30), Title = "Invoice" };
-        int vatId = Vat.GetList().First().VatId;
-        for (int i = 0; i < 60; i++)
-        {
-            dto.RowList.Add(new InvoiceRowDto(0, -1, "Row " + i, 1, 10, 10, PublicGeneral.RowState.New, 0, vatId, 25, 0, false));
-        }
-        dto = Invoice.Get(new Invoice(dto).Insert().Id);
+        InvoiceDto dto = Invoice.Get(NewInvoice(NewCustomer("Berg AB"), March, Enumerable.Range(0, 60).Select(i => Row("Row " + i, 1, 10, 25)).ToArray()).Id);
         int pages = InvoicePageCounter.GetNumberOfPages(dto.RowList, 0);
         string path = Path.Combine(PublicGeneral.ConnectionFolder, "invoice.pdf");
 
@@ -280,7 +227,7 @@ public class InvoiceTests
     [Fact]
     public void PrintAdjustmentReturnsThePointSet()
     {
-        using (Answer(form => form is PrintAdjustmentForm, form =>
+        using (Answer<PrintAdjustmentForm>(form =>
         {
             Field<NumericUpDown>(form, "xNumericUpDown").Value = 4;
             Field<NumericUpDown>(form, "yNumericUpDown").Value = -2;
@@ -290,4 +237,49 @@ public class InvoiceTests
             Assert.Equal(new Point(4, -2), new PrintAdjustmentForm().DisplayDialog());
         }
     }
+}
+
+/// <summary>
+/// Drives the program's forms as a user does: presses their buttons and menu items, reads their
+/// fields and answers the dialogs they open.
+/// </summary>
+internal static class FormDriver
+{
+    internal static T Field<T>(object owner, string name)
+    {
+        for (Type type = owner.GetType(); ; type = type.BaseType)
+        {
+            FieldInfo field = type.GetField(name, BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance);
+            if (field != null) return (T)field.GetValue(owner);
+        }
+    }
+
+    internal static void Click(object form, string name)
+    {
+        object control = Field<object>(form, name);
+        if (control is ToolStripItem) ((ToolStripItem)control).PerformClick(); else ((Button)control).PerformClick();
+        Application.DoEvents();
+    }
+
+    /// <summary>
+    /// Runs the action on the first visible open form that matches, once it shows (modal dialogs
+    /// run their own message loop, which drives the timer).
+    /// </summary>
+    internal static IDisposable Answer(Func<Form, bool> match, Action<Form> action)
+    {
+        var timer = new Timer { Interval = 50 };
+        timer.Tick += (s, e) =>
+        {
+            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
+            if (form == null) return;
+            timer.Dispose();
+            action(form);
+        };
+        timer.Start();
+        return timer;
+    }
+
+    internal static IDisposable Answer<T>(Action<T> action) where T : Form => Answer(f => f is T, f => action((T)f));
+
+    internal static bool IsMessageBox(Form form) => form.GetType().Name == "MessageBoxForm";
 }

@@ -18,6 +18,8 @@ using Xunit;
 using Settings = norbelix.InvoiceSolution.Properties.Settings;
 using Strings = norbelix.InvoiceSolution.Forms.Resources;
 using Timer = System.Windows.Forms.Timer;
+using static BusinessTests;
+using static FormDriver;
 
 /// <summary>
 /// The register jobs through the program's own forms on the upgraded seed: customers, items,
@@ -30,18 +32,13 @@ public class RegistersTests
     private const BindingFlags Members = BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly;
 
     /// <summary>
-    /// The program start: database upgraded, settings read, the base titles made. As in a new
-    /// process there is no main window and no logotype (the settings read keep one another test
-    /// left, and a main window would take the forms as MDI children).
+    /// The program start with the base titles made. As in a new process there is no logotype (the
+    /// settings read keep one another test left).
     /// </summary>
     private static void Start()
     {
-        PublicGeneral.MdiParent = null;
         DocumentSetting.Logotype = DocumentSetting.LogotypeText = null;
-        DatabaseTests.UseNewSeed();
-        Assert.True(Static.UpdateDatabase());
-        Static.GetProgramSetting();
-        Static.GetCompanySetting();
+        BusinessTests.Start();
         Title.CreateTitles(PublicGeneral.CompanyId);
     }
 
@@ -78,11 +75,6 @@ public class RegistersTests
     private static object Click(object form, string handler)
     {
         return Call(form, handler, null, EventArgs.Empty);
-    }
-
-    private static T Get<T>(object target, string field)
-    {
-        return (T)target.GetType().GetField(field, Members).GetValue(target);
     }
 
     /// <summary>
@@ -143,8 +135,7 @@ public class RegistersTests
     {
         return dialog =>
         {
-            object fileDialog = dialog.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
-            ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(fileDialog)).Text = path;
+            Field<ComboBox>(Field<FileDialog>(dialog, "owner"), "fileNameComboBox").Text = path;
             ((Button)dialog.AcceptButton).PerformClick();
         };
     }
@@ -154,7 +145,7 @@ public class RegistersTests
     /// </summary>
     private static void Show(Form form, string tab)
     {
-        Get<TabControl>(form, "userSettingsTabControl").SelectedTab = Get<TabPage>(form, tab);
+        Field<TabControl>(form, "userSettingsTabControl").SelectedTab = Field<TabPage>(form, tab);
         Application.DoEvents();
     }
 
@@ -169,14 +160,6 @@ public class RegistersTests
     private static string NewFolder()
     {
         return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-    }
-
-    private static void NewInvoice(int customerId, int itemId)
-    {
-        var dto = new InvoiceDto { CustomerDto = Customer.Get(customerId), InvoiceDate = DateTime.Today, DueDate = DateTime.Today, Title = "Invoice" };
-        VatDto vat = Vat.GetList()[0];
-        dto.RowList.Add(new InvoiceRowDto(0, itemId, "Row", 1, 10, 10, PublicGeneral.RowState.New, 0, vat.VatId, vat.VatValue, 0, false));
-        new Invoice(dto).Insert();
     }
 
     /// <summary>
@@ -207,7 +190,7 @@ public class RegistersTests
         {
             form.Display();
             Assert.Equal(new[] { Strings.CustomerForm.String32 }, Answering(() => Call(form, "Save"), Reply(DialogResult.OK)));
-            Get<TextBox>(form, "customerNameTextBox").Text = "O'Brien Ltd";
+            Field<TextBox>(form, "customerNameTextBox").Text = "O'Brien Ltd";
             Call(form, "Save");
         }
         using (var search = new CustomerSearchForm())
@@ -222,9 +205,8 @@ public class RegistersTests
     public void CustomerFormDeletesACustomerButNotOneWithAnInvoice()
     {
         Start();
-        int used = new Customer(new CustomerDto { CustomerName = "Berg AB" }).Insert().Id;
-        int unused = new Customer(new CustomerDto { CustomerName = "Ahl HB" }).Insert().Id;
-        NewInvoice(used, -1);
+        int used = NewCustomer("Berg AB"), unused = NewCustomer("Ahl HB");
+        NewInvoice(used, DateTime.Today, Row("Work", 1, 10, 25));
         foreach (int id in new[] { used, unused })
         {
             using (var form = new CustomerForm())
@@ -246,8 +228,8 @@ public class RegistersTests
             using (var form = new ItemForm())
             {
                 form.Display();
-                Get<TextBox>(form, "itemNameTextBox").Text = isVatPrice ? "Glue" : "Joe's hammer";
-                Get<TextBox>(form, "unitPriceTextBox").Text = isVatPrice ? "125" : "100";
+                Field<TextBox>(form, "itemNameTextBox").Text = isVatPrice ? "Glue" : "Joe's hammer";
+                Field<TextBox>(form, "unitPriceTextBox").Text = isVatPrice ? "125" : "100";
                 Call(form, "Save");
             }
         }
@@ -255,7 +237,7 @@ public class RegistersTests
         Assert.Equal(new[] { "Glue 100", "Joe's hammer 100" }, Item.GetList().Where(item => item.ItemId > 0).Select(item => item.ItemName + " " + item.UnitPrice));
 
         int hammer = Item.GetList().Single(item => item.ItemName == "Joe's hammer").ItemId;
-        NewInvoice(new Customer(new CustomerDto { CustomerName = "Berg AB" }).Insert().Id, hammer);
+        NewInvoice(NewCustomer("Berg AB"), DateTime.Today, Row("Hammer", 1, 10, 25, hammer));
         using (var form = new ItemForm())
         {
             form.Display(hammer, null);
@@ -278,7 +260,7 @@ public class RegistersTests
                 Answering(() => Click(form, "AddButton_Click"), Fill("vatTextBox", "20"));
                 Click(form, "UpButton_Click");
                 Click(form, "UpButton_Click");
-                ListView vats = Get<ListView>(form, "vatListView");
+                ListView vats = Field<ListView>(form, "vatListView");
                 Select(vats, 1);
                 Assert.Equal(new[] { Strings.OptionsForm.String5 }, Answering(() => Click(form, "VatDeleteButton_Click"), Reply(DialogResult.OK)));
                 Select(vats, 3);
@@ -311,8 +293,8 @@ public class RegistersTests
                 Answering(() => Call(form, "SetImage"), Choose(jpg), Reply(DialogResult.Yes));
                 Answering(() => Call(form, "PreviewImageLogotype"), dialog =>
                 {
-                    ((NumericUpDown)dialog.Controls.Find("xNumericUpDown", true)[0]).Value = 40;
-                    ((NumericUpDown)dialog.Controls.Find("yNumericUpDown", true)[0]).Value = 20;
+                    Field<NumericUpDown>(dialog, "xNumericUpDown").Value = 40;
+                    Field<NumericUpDown>(dialog, "yNumericUpDown").Value = 20;
                     Press("saveButton")(dialog);
                 });
                 Answering(() => Call(form, "SetText"), Fill("logotypeTextBox", "Norbert & Co"));
@@ -333,9 +315,9 @@ public class RegistersTests
         using (var form = new ProgramSettingForm())
         {
             form.Display();
-            Get<CheckBox>(form, "multiCompanyCheckBox").Checked = true;
-            Get<RadioButton>(form, "backupOffRadioButton").Checked = true;
-            Get<TextBox>(form, "backupLocationTextBox").Text = folder;
+            Field<CheckBox>(form, "multiCompanyCheckBox").Checked = true;
+            Field<RadioButton>(form, "backupOffRadioButton").Checked = true;
+            Field<TextBox>(form, "backupLocationTextBox").Text = folder;
             // The saved message, then the failed restart's.
             Assert.Contains(Strings.ProgramSettingForm.String2, Answering(() => Call(form, "Save"), Reply(DialogResult.OK), Reply(DialogResult.OK)));
         }
@@ -348,11 +330,11 @@ public class RegistersTests
     public void BackupWritesAFileThatRestoreCopiesBackOverChangedData()
     {
         Start();
-        new Customer(new CustomerDto { CustomerName = "Kept AB" }).Insert();
+        NewCustomer("Kept AB");
         Settings.Default.BackupFolder = NewFolder();
         string file = Path.Combine(Settings.Default.BackupFolder, "backup.epicbak");
         Assert.Equal(Strings.MainForm.String33, Answering(() => Assert.True(General.BackupDatabase()), Choose(file), Reply(DialogResult.OK)).Last());
-        new Customer(new CustomerDto { CustomerName = "Changed AB" }).Insert();
+        NewCustomer("Changed AB");
 
         // Behind the licence check: the demo disables the menu item that runs this.
         using (var main = new MainForm())
@@ -403,7 +385,7 @@ public class RegistersTests
         var start = new ProgramStart();
         typeof(ProgramStart).GetField("programStartDto", Members).SetValue(start, new ProgramStartDto());
         Call(start, "SetActiveComputer");
-        Assert.Equal("OFFICE-PC", Get<ProgramStartDto>(start, "programStartDto").ActiveComputerName);
+        Assert.Equal("OFFICE-PC", Field<ProgramStartDto>(start, "programStartDto").ActiveComputerName);
 
         Assert.Single(Answering(() => Assert.True((bool)Call(start, "TakeOwnerShipQuestion")), Press("okButton")));
         Assert.Equal(Environment.MachineName, ComputerSetting.GetMachineName());

@@ -5,7 +5,6 @@ using System.Drawing.Printing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -16,6 +15,7 @@ using norbelix.InvoiceSolution.Reports;
 using ReportTexts = norbelix.InvoiceSolution.Reports.Resources;
 using Xunit;
 using static BusinessTests;
+using static FormDriver;
 
 /// <summary>
 /// The Reports menu's jobs: each criteria form is shown and its OK button pressed, as the menu
@@ -53,16 +53,6 @@ public class ReportTests
     static int NewItem(string name, decimal vat) =>
         new Item(new ItemDto { ItemName = name, UnitPrice = 100, VatDto = Vat.GetList().First(v => v.VatValue == vat) }).Insert();
 
-    static Control Find(Control form, string name) => form.Controls.Find(name, true)[0];
-
-    static T Field<T>(object form, string name)
-    {
-        Type type = form.GetType();
-        while (type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance) == null)
-            type = type.BaseType;
-        return (T)type.GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-    }
-
     /// <summary>
     /// Shows the criteria form for the period, checks the radio buttons named, presses OK and
     /// hands the first other form that opens (the report, or a message box) to the action; what
@@ -71,24 +61,20 @@ public class ReportTests
     static void Run(Form criteria, DateTime from, DateTime to, Action<Form> action, params string[] check)
     {
         criteria.Show();
-        ((DateTimePicker)Find(criteria, "fromDateTimePicker")).Value = from;
-        ((DateTimePicker)Find(criteria, "toDateTimePicker")).Value = to;
+        Field<DateTimePicker>(criteria, "fromDateTimePicker").Value = from;
+        Field<DateTimePicker>(criteria, "toDateTimePicker").Value = to;
         foreach (string name in check)
-            ((RadioButton)Find(criteria, name)).Checked = true;
+            Field<RadioButton>(criteria, name).Checked = true;
         Exception error = new InvalidOperationException("Nothing opened");
-        var timer = new Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
+        using (Answer(f => f != criteria, form =>
         {
-            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != criteria && f.Visible);
-            if (form == null) return;
-            timer.Dispose();
             try { action(form); error = null; }
-            catch (Exception e2) { error = e2; }
+            catch (Exception e) { error = e; }
             form.Close();
-        };
-        timer.Start();
-        ((Button)Find(criteria, "oKButton")).PerformClick();
-        timer.Dispose();
+        }))
+        {
+            Click(criteria, "oKButton");
+        }
         criteria.Close();
         if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
     }
@@ -96,7 +82,7 @@ public class ReportTests
     static IList<SalesSumsDto> Sums(Form report) => Field<IList<SalesSumsDto>>(report, "list");
 
     static IEnumerable<(string, double)> Points(Form report) =>
-        ((Chart)Find(report, "SalesPeriodChart")).Series[0].Points.Select(p => (p.Label, p.YValues[0]));
+        Field<Chart>(report, "SalesPeriodChart").Series[0].Points.Select(p => (p.Label, p.YValues[0]));
 
     [Fact]
     public void BookkeepingShowsThePaymentAndTheCreditInvoiceOfThePeriod()

@@ -17,6 +17,7 @@ using norbelix.InvoiceSolution.Forms;
 using norbelix.InvoiceSolution.LocalData;
 using Xunit;
 using MainFormTexts = norbelix.InvoiceSolution.Forms.Resources.MainForm;
+using static FormDriver;
 
 /// <summary>
 /// The start as Main runs it (splash, demo, database, update check, company) and the main window,
@@ -24,30 +25,6 @@ using MainFormTexts = norbelix.InvoiceSolution.Forms.Resources.MainForm;
 /// </summary>
 public class StartupTests
 {
-    /// <summary>
-    /// Runs the action on the first visible open form that matches, once it shows (modal dialogs
-    /// run their own message loop, which drives the timer).
-    /// </summary>
-    static IDisposable Answer(Func<Form, bool> match, Action<Form> action)
-    {
-        var timer = new System.Windows.Forms.Timer { Interval = 50 };
-        timer.Tick += (s, e) =>
-        {
-            Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Visible && match(f));
-            if (form == null) return;
-            timer.Dispose();
-            action(form);
-        };
-        timer.Start();
-        return timer;
-    }
-
-    static IDisposable Answer<T>(Action<T> action) where T : Form => Answer(f => f is T, f => action((T)f));
-
-    static Control Find(Control form, string name) => form.Controls.Find(name, true)[0];
-
-    static void Click(Control form, string button) => ((Button)Find(form, button)).PerformClick();
-
     /// <summary>
     /// A machine where the program never ran: no stored database path, demo or licence.
     /// </summary>
@@ -91,7 +68,7 @@ public class StartupTests
         new IsoStoreConnection().Save(PublicGeneral.ConnectionFolder);
         new IsoStoreDemo().DemoAccess(DateTime.Today);
         bool canContinue = true;
-        Answer<LogInForm>(form => { canContinue = Find(form, "continueButton").Enabled; form.Close(); });
+        Answer<LogInForm>(form => { canContinue = Field<Button>(form, "continueButton").Enabled; form.Close(); });
 
         Assert.False(new ProgramStart().StartProgram(DateTime.Today.AddDays(31)));
         Assert.False(canContinue);
@@ -121,7 +98,7 @@ public class StartupTests
                 catch (Exception) { }
             }) { IsBackground = true }.Start();
             string shown = null;
-            Answer<MessageUpdateForm>(form => { shown = Find(form, "versionLabel").Text; Click(form, "laterButton"); });
+            Answer<MessageUpdateForm>(form => { shown = Field<Label>(form, "versionLabel").Text; Click(form, "laterButton"); });
 
             Assert.False(VersionUpdateReminder.IsLatestVersion());
             VersionUpdateReminder.RemindUpdate();
@@ -137,15 +114,15 @@ public class StartupTests
         int refusals = 0;
         Answer<LicenceAddForm>(form =>
         {
-            Find(form, "customerNumberTextBox").Text = "10042";
-            Find(form, "keyTextBox").Text = "QWxhZGRpbjpvcGVuIHNlc2FtZQ==";
-            Answer(box => box.GetType().Name == "MessageBoxForm", box => { refusals++; box.Close(); });
+            Field<TextBox>(form, "customerNumberTextBox").Text = "10042";
+            Field<TextBox>(form, "keyTextBox").Text = "QWxhZGRpbjpvcGVuIHNlc2FtZQ==";
+            Answer(IsMessageBox, box => { refusals++; box.Close(); });
             Click(form, "okButton");
             Click(form, "cancelButton");
         });
         using (var main = new MainForm())
         {
-            ((ToolStripMenuItem)((MenuStrip)Find(main, "mainFormMenuStrip")).Items["fileMenuItem"]).DropDownItems["licenceAddMenuItem"].PerformClick();
+            Click(main, "licenceAddMenuItem");
         }
 
         Assert.Equal(1, refusals);
@@ -155,8 +132,7 @@ public class StartupTests
     [Fact]
     public void MultiCompanyStartAsksForTheCompanyAndUsesTheOneAdded()
     {
-        DatabaseTests.UseNewSeed();
-        Static.UpdateDatabase();
+        BusinessTests.Start();
         ProgramSetting.MultiCompany = true;
         Static.UpdateProgramSetting();
         NewMachine();
@@ -164,7 +140,7 @@ public class StartupTests
         Answer<LogInForm>(form => Click(form, "continueButton"));
         Answer<CompanyForm>(form =>
         {
-            Find(form, "nameTextBox").Text = "Berg Consulting";
+            Field<TextBox>(form, "nameTextBox").Text = "Berg Consulting";
             Click(form, "addButton");
             Click(form, "okButton");
         });
@@ -181,10 +157,7 @@ public class StartupTests
     [Fact]
     public void MainWindowShowsItsTitleTheWelcomePageAndListsItsWindows()
     {
-        DatabaseTests.UseNewSeed();
-        Static.UpdateDatabase();
-        Static.GetProgramSetting();
-        Static.GetCompanySetting();
+        BusinessTests.Start();
         Thread.CurrentThread.CurrentCulture = new CultureInfo("en-GB");
         norbelix.InvoiceSolution.Properties.Settings.Default.WelcomeForm = true;
         using (var main = new MainForm())
@@ -197,10 +170,9 @@ public class StartupTests
             Assert.Equal("norbelix Invoice " + PublicGeneral.Version, main.Text);
             welcome.Close();
 
-            ToolStrip toolbar = (ToolStrip)Find(main, "mainFormToolStrip");
-            toolbar.Items["customerButton"].PerformClick();
-            toolbar.Items["itemButton"].PerformClick();
-            var windowMenu = (ToolStripMenuItem)((MenuStrip)Find(main, "mainFormMenuStrip")).Items["windowMenuItem"];
+            Click(main, "customerButton");
+            Click(main, "itemButton");
+            var windowMenu = Field<ToolStripMenuItem>(main, "windowMenuItem");
             windowMenu.ShowDropDown();
             Application.DoEvents();
             // An open drop-down outliving its window fails in its next paint.
@@ -220,14 +192,13 @@ public class StartupTests
         File.WriteAllText(browser, "#!/bin/sh\necho \"$1\" >> '" + opened + "'\n");
         Process.Start("chmod", "+x " + browser).WaitForExit();
         Environment.SetEnvironmentVariable("BROWSER", browser);
-        using (Answer(box => box.GetType().Name == "MessageBoxForm", box => box.Close()))
+        using (Answer(IsMessageBox, box => box.Close()))
         using (var main = new MainForm())
         {
-            var help = (ToolStripMenuItem)((MenuStrip)Find(main, "mainFormMenuStrip")).Items["helpMenuItem"];
             foreach (string item in new[] { "invoiceHelpMenuItem", "aboutMenuItem" })
             {
                 int count = File.ReadAllLines(opened).Length;
-                help.DropDownItems[item].PerformClick();
+                Click(main, item);
                 for (int i = 0; i < 100 && File.ReadAllLines(opened).Length == count; i++) Thread.Sleep(50);
             }
         }
