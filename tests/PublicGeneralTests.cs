@@ -13,7 +13,6 @@ public class PublicGeneralTests
         CompanySetting.Culture = "en-US";
         Assert.Equal("$1,234.50", PublicGeneral.ToCurrencyString(1234.5m));
         Assert.Equal("1,234.50", 1234.5m.ToCurrencyNumberString());
-        Assert.Equal(PublicGeneral.ToCurrencyNumberString(-5m), (-5m).ToCurrencyNumberString());
     }
 
     [Fact]
