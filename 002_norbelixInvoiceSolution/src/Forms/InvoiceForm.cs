@@ -502,15 +502,26 @@ namespace norbelix.InvoiceSolution.Forms
         }
 
         /// <summary>
-        /// Shows net, VAT per rate, rounding and total, worked out from the rows as for the saved
-        /// invoice.
+        /// Shows net, VAT per rate, rounding and total. With prices including VAT the amounts are
+        /// taken back to net first, as the saved invoice does.
         /// </summary>
         private void ShowSums()
         {
-            InvoiceDto sumsDto = new InvoiceDto();
-            sumsDto.IsCreditInvoice = this.invoiceDto.IsCreditInvoice;
-            sumsDto.SetRowList(ConvertTo.List(this.GetRows()));
-            RealTimeDto dto = Invoice.GetRealTimeDto(sumsDto, this.isRot);
+            IList<GridRealTimeRowDto> rows = new List<GridRealTimeRowDto>();
+            foreach (GridRowDto row in this.GetRows())
+            {
+                if (row.Amount != 0)
+                {
+                    decimal amount = row.Amount;
+                    if (CompanySetting.IsVatPrice)
+                    {
+                        amount = amount / (1 + (row.GridVatDto.VatValue / 100));
+                    }
+                    rows.Add(new GridRealTimeRowDto(row.GridVatDto.VatValue, amount, row.IsRot, row.Discount));
+                }
+            }
+
+            RealTimeDto dto = RealTime.Get(ConvertTo.List(rows), this.invoiceDto.IsCreditInvoice, this.isRot);
 
             foreach (Label label in this.vatLabels)
             {
