@@ -215,7 +215,6 @@ namespace norbelix.InvoiceSolution.Forms
             this.isLoadState = true;
             this.customerComboBox.DataSource = list;
             this.customerComboBox.ValueMember = "CustomerId";
-            this.customerComboBox.DisplayMember = "CustomerName";
             this.SelectCustomer(this.invoiceDto == null ? -1 : this.invoiceDto.CustomerDto.CustomerId);
             this.isLoadState = loadState;
         }
