@@ -124,6 +124,7 @@ namespace norbelix.InvoiceSolution.Data
                     command.CommandText = "DELETE FROM Reminder WHERE InvoiceId IN (SELECT InvoiceId FROM Invoice WHERE CompanyId = @CompanyId)";
                     command.Parameters.AddWithValue("@CompanyId", companyId);
                     command.ExecuteNonQuery();
+                    command.Parameters.Clear();
                     command.CommandText = "SELECT InvoiceId FROM Invoice WHERE CompanyId = " + companyId.ToString();
                     command.Transaction = transaction;
                     command.Prepare();
