@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SqlServerCe;
 using System.Drawing;
 using System.Drawing.Printing;
 using System.IO;
@@ -97,6 +98,8 @@ public class InvoiceTests
         using (var form = new InvoiceForm())
         {
             form.Display(id);
+            ComboBox customers = Field<ComboBox>(form, "customerComboBox");
+            Assert.Equal(("Berg AB", "Berg AB"), (customers.GetItemText(customers.Items[0]), customers.Text));
             ListView rows = Field<ListView>(form, "rowsListView");
             rows.Items[0].Selected = true;
             Field<TextBox>(form, "quantityTextBox").Text = "3";
@@ -109,6 +112,13 @@ public class InvoiceTests
         InvoiceDto dto = Invoice.Get(id);
         Assert.Equal(new[] { 1200m, -120m }, dto.RowList.Select(row => row.Amount));
         Assert.Equal(("Work", 1), (dto.RowList[0].Text, dto.InvoiceNo));
+        using (var connection = new SqlCeConnection(PublicGeneral.ConnectionString))
+        {
+            connection.Open();
+            var command = new SqlCeCommand("SELECT ChgName FROM Invoice WHERE InvoiceId = @InvoiceId", connection);
+            command.Parameters.AddWithValue("@InvoiceId", id);
+            Assert.Equal(PublicGeneral.GetCurrentUser(), command.ExecuteScalar());
+        }
     }
 
     [Fact]

@@ -483,6 +483,7 @@ namespace norbelix.InvoiceSolution.Business {
       dto.Title = title;
       dto.IsCreditInvoice = isCreditInvoice;
       dto.OriginId = originId;
+      dto.UserName = userName;
       foreach (InvoiceRow row in invoiceRows) {
         dto.RowList.Add(row.GetDto());
       }

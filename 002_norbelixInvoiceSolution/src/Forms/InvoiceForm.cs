@@ -215,6 +215,8 @@ namespace norbelix.InvoiceSolution.Forms
             this.isLoadState = true;
             this.customerComboBox.DataSource = list;
             this.customerComboBox.ValueMember = "CustomerId";
+            //  ValueMember also sets an empty DisplayMember; cleared, the list shows CustomerDto.ToString.
+            this.customerComboBox.DisplayMember = string.Empty;
             this.SelectCustomer(this.invoiceDto == null ? -1 : this.invoiceDto.CustomerDto.CustomerId);
             this.isLoadState = loadState;
         }
