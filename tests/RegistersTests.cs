@@ -362,6 +362,20 @@ public class RegistersTests
             }
             Assert.True(File.Exists(Path.Combine(home, "Dropbox", "norbelix System", "norbelixInvoice", "InvoiceSolution.sdf")));
             Assert.True((bool)Call(new ProgramStart(), "IsDropboxConnection"));
+            // Restarted on the Dropbox database, the Dropbox question's Close keeps the program and its hold on it.
+            string local = PublicGeneral.ConnectionFolder;
+            PublicGeneral.SetConnectionFolder(Path.Combine(home, "Dropbox", "norbelix System", "norbelixInvoice"));
+            Settings.Default.Restart = false;
+            ComputerSetting.SetMachineName(Environment.MachineName);
+            using (var main = new MainForm())
+            {
+                var closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                Answering(() => Call(main, "MainForm_FormClosing", main, closing), Press("closeButton"));
+                Assert.True(closing.Cancel);
+            }
+            PublicGeneral.MdiParent = null;
+            Assert.Equal(Environment.MachineName, ComputerSetting.GetMachineName());
+            PublicGeneral.SetConnectionFolder(local);
 
             using (var cloud = new CloudForm())
             {
@@ -374,6 +388,31 @@ public class RegistersTests
         {
             Environment.SetEnvironmentVariable("USERPROFILE", profile);
             Dropbox.Reset();
+        }
+    }
+
+    [Fact]
+    public void CloudFormRefusesADropboxDatabaseOfAnotherVersion()
+    {
+        Start();
+        string current = PublicGeneral.ConnectionFolder;
+        DatabaseTests.UseNewSeed();
+        string profile = Environment.GetEnvironmentVariable("USERPROFILE");
+        string home = NewFolder();
+        string shared = Directory.CreateDirectory(Path.Combine(home, "Dropbox", "norbelix System", "norbelixInvoice")).FullName;
+        File.Copy(Path.Combine(PublicGeneral.ConnectionFolder, "InvoiceSolution.sdf"), Path.Combine(shared, "InvoiceSolution.sdf"));
+        PublicGeneral.SetConnectionFolder(current);
+        Environment.SetEnvironmentVariable("USERPROFILE", home);
+        try
+        {
+            using (var cloud = new CloudForm())
+            {
+                Assert.Equal(new[] { Strings.ProgramSettingForm.String29 }, Answering(() => Click(cloud, "DataStorageDropboxButton_Click"), Reply(DialogResult.OK)));
+            }
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("USERPROFILE", profile);
         }
     }
 

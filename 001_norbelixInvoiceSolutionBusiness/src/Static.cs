@@ -93,7 +93,7 @@ namespace norbelix.InvoiceSolution.Business
         {
             string connectionStringTemporary = PublicGeneral.GetConnectionStringTemporary(dataBaseFolderPath);
 
-            if (!File.Exists(connectionStringTemporary))
+            if (!File.Exists(dataBaseFolderPath + @"\InvoiceSolution.sdf"))
                 return true;
 
             int currentDatabaseVersion = UpdateDatabaseData.GetDatabaseVersion(PublicGeneral.ConnectionString);

@@ -666,13 +666,14 @@ namespace norbelix.InvoiceSolution.Common
 
         /// <summary>
         /// Opens a web address or a file with the system's opener, as Process.Start does on
-        /// Windows. Mono's shell execute never reaches xdg-open, so there it is started itself.
+        /// Windows. Mono's shell execute never reaches xdg-open, so there it is started itself, with
+        /// a path's Windows separators made this system's.
         /// </summary>
         internal static void OpenWithShell(string address)
         {
             if (Environment.OSVersion.Platform == PlatformID.Unix)
             {
-                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + address + "\"") { UseShellExecute = false });
+                System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("xdg-open", "\"" + address.Replace('\\', '/') + "\"") { UseShellExecute = false });
             }
             else
             {

@@ -280,7 +280,8 @@ namespace norbelix.InvoiceSolution.Forms
 						e.Cancel = true;
 					}
 				}
-				norbelix.InvoiceSolution.Business.ComputerSetting.DeleteMachineName();
+				if (!e.Cancel)
+					norbelix.InvoiceSolution.Business.ComputerSetting.DeleteMachineName();
 			}
 		}		
 
