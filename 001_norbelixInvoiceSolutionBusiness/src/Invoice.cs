@@ -321,9 +321,9 @@ namespace norbelix.InvoiceSolution.Business {
           }
           trans.Commit(CommitMode.Immediate);
         } catch (SqlCeException) {
-          // A SqlCeException is rolled back but not rethrown. The caller returns normally even
-          // though nothing was saved.
+          // A SqlCeException is rolled back and rethrown, so the caller sees that nothing was saved.
           trans.Rollback();
+          throw;
         } catch (Exception) {
           trans.Rollback();
           throw;
@@ -356,8 +356,9 @@ namespace norbelix.InvoiceSolution.Business {
           InvoiceData.Delete(invoiceId, cmd);
           trans.Commit(CommitMode.Immediate);
         } catch (SqlCeException) {
-          // A SqlCeException is swallowed here as well, and the method still returns true.
+          // A SqlCeException is rolled back and rethrown here as well.
           trans.Rollback();
+          throw;
         } catch (Exception) {
           trans.Rollback();
           throw;
@@ -365,8 +366,7 @@ namespace norbelix.InvoiceSolution.Business {
           conn.Close();
         }
       }
-      // This is always true. A database failure is only visible through exceptions other than
-      // SqlCeException.
+      // This is always true when reached. A database failure is reported through an exception.
       return true;
     }
 
