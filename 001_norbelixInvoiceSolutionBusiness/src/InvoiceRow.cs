@@ -434,7 +434,8 @@ namespace norbelix.InvoiceSolution.Business
         {
             // The amount is worked out again from the rounded unit price instead of the stored
             // amount, e.g. 10.004 x 1.25 = 12.505 rounds to 12.50 (banker's rounding), times 3 =
-            // 37.50.
+            // 37.50. A stored amount that is not quantity times unit price, such as a row with an
+            // amount only, is worked out from the stored amount: 100 with VAT 25 becomes 125.
             decimal unitPrice = dto.UnitPrice;
             decimal amount = dto.Amount;
 
@@ -442,7 +443,9 @@ namespace norbelix.InvoiceSolution.Business
             dto.UnitPrice = Decimal.Round(unitPrice * (1 + dto.VatDto.VatValue / 100), 2);
 
             // Override amount with vat amount
-            dto.Amount = Decimal.Round(dto.UnitPrice * dto.Quantity, 2);
+            dto.Amount = amount == Decimal.Round(unitPrice * dto.Quantity, 2)
+                ? Decimal.Round(dto.UnitPrice * dto.Quantity, 2)
+                : Decimal.Round(amount * (1 + dto.VatDto.VatValue / 100), 2);
         }
 
         /// <summary>
