@@ -136,6 +136,10 @@ namespace norbelix.InvoiceSolution.Business
                     {
                         baseSum = maxRot;
                     }
+                    else if (baseSum < -maxRot)
+                    {
+                        baseSum = -maxRot;
+                    }
                     isRot = true;
                 }
             }
