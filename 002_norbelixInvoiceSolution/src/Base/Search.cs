@@ -349,7 +349,7 @@ namespace norbelix.InvoiceSolution.Base
 			if (!ValidateSearchValue()) return string.Empty;
 
 			//Fält 1
-			if (!string.IsNullOrEmpty(searchTextBox0.Text))
+			if (!string.IsNullOrEmpty(searchTextBox0.Text.TrimEnd()))
 			{
 				string columnName = ((CriteriaItem)criteriaComboBox0.SelectedItem).Value;
 				// The id drives the wildcards and Value is the SQL operator text. Both need an
@@ -362,7 +362,7 @@ namespace norbelix.InvoiceSolution.Base
 			}
 
 			//Fält 2
-			if (!string.IsNullOrEmpty(searchTextBox1.Text))
+			if (!string.IsNullOrEmpty(searchTextBox1.Text.TrimEnd()))
 			{
 				string columnName = ((CriteriaItem)criteriaComboBox1.SelectedItem).Value;
 				Int32 selectedValue = (Int32)operatorComboBox1.SelectedValue;
