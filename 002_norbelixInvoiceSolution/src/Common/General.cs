@@ -451,7 +451,7 @@ namespace norbelix.InvoiceSolution.Common
                     // before i is then emitted as the finished line.
                     if (linePrevious != charLine)
                     {
-                        var word = txt.Text.Substring(lineStart, i - 1 - lineStart); //one char previous
+                        var word = txt.Text.Substring(lineStart, i - lineStart); //up to the previous char
 
                         if (word.Contains(Environment.NewLine))
                         {
