@@ -78,6 +78,9 @@ namespace norbelix.InvoiceSolution.Dialogs
             overwriteArrowPictureBox.MouseEnter += new EventHandler(OverwriteDatabasePanel_MouseEnter);
             overwriteArrowPictureBox.MouseDown += new MouseEventHandler(OverwriteDatabasePanel_MouseDown);
             overwriteArrowPictureBox.MouseUp += new MouseEventHandler(OverwriteDatabasePanel_MouseUp);
+            overwriteArrowGlowPictureBox.MouseEnter += new EventHandler(OverwriteDatabasePanel_MouseEnter);
+            overwriteArrowGlowPictureBox.MouseDown += new MouseEventHandler(OverwriteDatabasePanel_MouseDown);
+            overwriteArrowGlowPictureBox.MouseUp += new MouseEventHandler(OverwriteDatabasePanel_MouseUp);
 
             connectToPanel.MouseEnter += new EventHandler(ConnectToPanel_MouseEnter);
             connectToPanel.MouseLeave += new EventHandler(ConnectToPanel_MouseLeave);
@@ -98,6 +101,9 @@ namespace norbelix.InvoiceSolution.Dialogs
             connectToArrowPictureBox.MouseEnter += new EventHandler(ConnectToPanel_MouseEnter);
             connectToArrowPictureBox.MouseDown += new MouseEventHandler(ConnectToPanel_MouseDown);
             connectToArrowPictureBox.MouseUp += new MouseEventHandler(ConnectToPanel_MouseUp);
+            connectToArrowGlowPictureBox.MouseEnter += new EventHandler(ConnectToPanel_MouseEnter);
+            connectToArrowGlowPictureBox.MouseDown += new MouseEventHandler(ConnectToPanel_MouseDown);
+            connectToArrowGlowPictureBox.MouseUp += new MouseEventHandler(ConnectToPanel_MouseUp);
 
             cancelPanel.MouseEnter += new EventHandler(CancelPanel_MouseEnter);
             cancelPanel.MouseLeave += new EventHandler(CancelPanel_MouseLeave);
@@ -112,12 +118,16 @@ namespace norbelix.InvoiceSolution.Dialogs
             cancelArrowPictureBox.MouseEnter += new EventHandler(CancelPanel_MouseEnter);
             cancelArrowPictureBox.MouseDown += new MouseEventHandler(CancelPanel_MouseDown);
             cancelArrowPictureBox.MouseUp += new MouseEventHandler(CancelPanel_MouseUp);
+            cancelArrowGlowPictureBox.MouseEnter += new EventHandler(CancelPanel_MouseEnter);
+            cancelArrowGlowPictureBox.MouseDown += new MouseEventHandler(CancelPanel_MouseDown);
+            cancelArrowGlowPictureBox.MouseUp += new MouseEventHandler(CancelPanel_MouseUp);
             // The cancel Click handlers are wired on the same controls as its mouse handlers. Any
             // control added to a panel needs both sets, or clicking it does nothing.
             cancelPanel.Click += new EventHandler(CancelPanel_Click);
             cancelHeaderLabel.Click += new EventHandler(CancelPanel_Click);
             cancelDescriptionLabel.Click += new EventHandler(CancelPanel_Click);
             cancelArrowPictureBox.Click += new EventHandler(CancelPanel_Click);
+            cancelArrowGlowPictureBox.Click += new EventHandler(CancelPanel_Click);
 
             // Every overwrite child is listed here and in the mouse block above. The two lists
             // must be kept in step.
@@ -128,6 +138,7 @@ namespace norbelix.InvoiceSolution.Dialogs
             overwriteWarningLabel.Click += new EventHandler(OverwriteDatabasePanel_Click);
             overwriteDocumentIcon.Click += new EventHandler(OverwriteDatabasePanel_Click);
             overwriteArrowPictureBox.Click += new EventHandler(OverwriteDatabasePanel_Click);
+            overwriteArrowGlowPictureBox.Click += new EventHandler(OverwriteDatabasePanel_Click);
 
             connectToPanel.Click += new EventHandler(ConnectToPanel_Click);
             connectToHeaderLabel.Click += new EventHandler(ConnectToPanel_Click);
@@ -135,6 +146,7 @@ namespace norbelix.InvoiceSolution.Dialogs
             connectToActionResultLabel.Click += new EventHandler(ConnectToPanel_Click);
             connectToDocumentIcon.Click += new EventHandler(ConnectToPanel_Click);
             connectToArrowPictureBox.Click += new EventHandler(ConnectToPanel_Click);
+            connectToArrowGlowPictureBox.Click += new EventHandler(ConnectToPanel_Click);
 
         }
 
