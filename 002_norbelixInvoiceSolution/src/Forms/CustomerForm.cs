@@ -239,6 +239,7 @@ namespace norbelix.InvoiceSolution.Forms
                     else if (result == DialogResult.Yes)
                     {
                         this.Save();
+                        e.Cancel = this.isUpdateState;
                     }
                 }
             }
@@ -531,7 +532,8 @@ namespace norbelix.InvoiceSolution.Forms
             this.yourRefTextBox.Clear();
             this.termsTextBox.Text = CompanySetting.DefaultTerms.ToString();
             this.noteTextBox.Clear();
-            this.noteTextBox.Clear();
+            this.freeTextBox.Clear();
+            this.discountTextBox.Text = "0";
 
             if (this.customerNoTextBox.Text != this.CustomerNoDefaultText)
             {
@@ -555,7 +557,8 @@ namespace norbelix.InvoiceSolution.Forms
             {
                 if (this.customerNoTextBox.Text != this.customerDto.CustomerNo.ToString())
                 {
-                    if (Customer.CheckCustomerNoExists(Convert.ToInt32(this.customerNoTextBox.Text)))
+                    int customerNo;
+                    if (int.TryParse(this.customerNoTextBox.Text, out customerNo) && Customer.CheckCustomerNoExists(customerNo))
                     {
                         DialogResult result = MessageBox.Show(this,
                             CustomerFormStrings.String29, this.messageBoxCaption,
