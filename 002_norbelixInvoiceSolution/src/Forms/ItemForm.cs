@@ -270,6 +270,10 @@ namespace norbelix.InvoiceSolution.Forms
                     if (dialogresult == DialogResult.Yes)
                     {
                         this.Save();
+
+                        //  Keep the form open if the item could not be saved.
+                        if (this.isUpdateState == true)
+                            e.Cancel = true;
                     }
                 }
             }
