@@ -718,9 +718,9 @@ namespace norbelix.InvoiceSolution.Forms
                 {
                     return;
                 }
-                // The last four characters are compared case-sensitively, so ".JPG" is rejected.
+                // The last four characters are compared without regard to case, so ".JPG" is accepted.
                 // Names such as ".jpeg" or ".tiff" also fail this check.
-                string extension = dlg.FileName.Substring(dlg.FileName.Length - 4);
+                string extension = dlg.FileName.Substring(dlg.FileName.Length - 4).ToLowerInvariant();
                 if (result == DialogResult.OK)
                 {
                     if (extension != ".bmp" &&
