@@ -18,6 +18,7 @@ namespace norbelix.InvoiceSolution
         ProgramStartDto programStartDto;//context managing
         string messageBoxCaption = "Programstart";
         BackgroundWorker worker = new BackgroundWorker();
+        Exception startupError;
 
         #endregion
 
@@ -60,6 +61,10 @@ namespace norbelix.InvoiceSolution
                 // Blocks until the worker's completion handler calls ReadyToClose, which keeps
                 // programStartDto from being read before PrepareStartup finishes.
                 splash.DisplayDialog();
+                if (startupError != null)
+                {
+                    throw new Exception(startupError.Message, startupError);
+                }
 
                 //Wrong DB version
                 if (!programStartDto.IsCorrectDBVersion)
@@ -422,8 +427,8 @@ namespace norbelix.InvoiceSolution
         void CopyDataBaseToNewLocation()
         {
             IsoStoreConnection isoStore = new IsoStoreConnection();
-            // The flag is set even when the shared copy is missing or copying fails, so the copy
-            // is attempted at most once.
+            // The flag is set even when the shared copy is missing, so the copy is attempted at
+            // most once; a failed copy is tried again at the next start.
             if (isoStore.IsDatabaseCopyDone()) return;
             //===============================
             string serverPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData)  + @"\norbelix\norbelix Invoice\InvoiceSolution.sdf";
@@ -432,13 +437,12 @@ namespace norbelix.InvoiceSolution
             {
                 try
                 {
-                    // Deleting first lets Copy succeed, since File.Copy without overwrite throws
-                    // when the target exists.
-                    System.IO.File.Delete(PublicGeneral.ConnectionPath);
-                    System.IO.File.Copy(serverPath, PublicGeneral.ConnectionPath);
+                    // Copying with overwrite replaces an existing target without deleting it first.
+                    System.IO.File.Copy(serverPath, PublicGeneral.ConnectionPath, true);
                 }
                 catch (Exception)
                 {
+                    return;
                 }
             }    
             isoStore.SetDatabaseCopyDone();
@@ -462,6 +466,7 @@ namespace norbelix.InvoiceSolution
 
         void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            startupError = e.Error;
             splash.ReadyToClose();
         }
 
