@@ -108,7 +108,20 @@ namespace norbelix.InvoiceSolution.Reports
             {
                 using (System.Drawing.Font font = new System.Drawing.Font("Arial", fontSize, fontStyle, System.Drawing.GraphicsUnit.Pixel))
                 {
-                    size = graphics.MeasureString(s, font);
+                    if (graphics != null)
+                    {
+                        size = graphics.MeasureString(s, font);
+                    }
+                    else
+                    {
+                        using (System.Drawing.Bitmap bitmap = new System.Drawing.Bitmap(1, 1))
+                        {
+                            using (System.Drawing.Graphics measureGraphics = System.Drawing.Graphics.FromImage(bitmap))
+                            {
+                                size = measureGraphics.MeasureString(s, font);
+                            }
+                        }
+                    }
                 }
             }
             // The height is rounded to whole pixels.
