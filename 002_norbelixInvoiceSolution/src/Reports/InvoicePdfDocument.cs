@@ -252,10 +252,9 @@ namespace norbelix.InvoiceSolution.Reports
                 // the next row begins at 347.
                 if (((invoiceText.Count - 1) * detailsHeight) + yValue > maxPos)
                 {
-                    // The usable height is 810 - 297 = 513. This check compares the row's full
-                    // height against that span.
-                    if (maxPos - startPos < invoiceText.Count * detailsHeight) return false;
-                    return true;
+                    // The usable height is 810 - 297 = 513. A row taller than that span is drawn
+                    // whole from the top of a page instead of moving to a new page.
+                    if (yValue > startPos || maxPos - startPos >= invoiceText.Count * detailsHeight) return true;
 
                 }
                 // A zero value prints as a blank cell rather than 0, so text-only rows show no
