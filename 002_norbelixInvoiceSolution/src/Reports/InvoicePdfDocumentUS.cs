@@ -266,16 +266,10 @@ namespace norbelix.InvoiceSolution.Reports
                 // A row with n text lines needs (n - 1) * 15 below its start. It is moved whole to
                 // the next page rather than being split. For example, 3 lines starting at y = 790
                 // would end at 820, beyond 810.
-                if ((rows.Count - 1) * fontsize + y > bottom)
+                // A row taller than a whole page is drawn from the top of its page anyway.
+                if ((rows.Count - 1) * fontsize + y > bottom && y > top)
                 {
-                    if (bottom - top < rows.Count * fontsize)
-                    {
-                        return false;
-                    }
-                    else
-                    {
-                        return true;
-                    }
+                    return true;
                 }
                 // A zero quantity, unit price or amount prints as blank rather than 0, so
                 // text-only rows show no figures.
