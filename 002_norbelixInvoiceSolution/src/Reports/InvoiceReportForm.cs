@@ -310,9 +310,11 @@ namespace norbelix.InvoiceSolution.Reports
                     document = new InvoicePdfDocument(this.invoiceDto, this.realTimeDto, this.title, this.freeText, numberOfPages);
                 }
                 
-                // The entered and reminded flags are set even if the user cancels the save dialog,
-                // since its return value is not checked.
-                ShowSaveDialog(document);
+                // The entered and reminded flags are set only when the save dialog wrote the PDF.
+                if (!ShowSaveDialog(document))
+                {
+                    return;
+                }
                 if (CompanySetting.EnteredAfterPrint && result != null)
                 {
                     result.EnteredAfterPrint = true;
