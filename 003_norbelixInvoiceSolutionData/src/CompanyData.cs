@@ -131,17 +131,20 @@ namespace norbelix.InvoiceSolution.Data
 
                     //InvoiceRow
                     SqlCeDataReader dr;
-                    // The reader and the deletes share one command while the reader is open; each
+                    // The deletes use their own command while the reader is open; each
                     // invoice's rows go before the invoice itself.
                     dr = command.ExecuteReader();
 
+                    SqlCeCommand deleteCommand = connection.CreateCommand();
+                    deleteCommand.Transaction = transaction;
+
                     while (dr.Read())
                     {
-                        command.CommandText = "DELETE FROM InvoiceRow WHERE InvoiceId = " + dr["InvoiceId"].ToString();
-                        command.ExecuteNonQuery();
+                        deleteCommand.CommandText = "DELETE FROM InvoiceRow WHERE InvoiceId = " + dr["InvoiceId"].ToString();
+                        deleteCommand.ExecuteNonQuery();
 
-                        command.CommandText = "DELETE FROM Invoice WHERE InvoiceId = " + dr["InvoiceId"].ToString();
-                        command.ExecuteNonQuery();
+                        deleteCommand.CommandText = "DELETE FROM Invoice WHERE InvoiceId = " + dr["InvoiceId"].ToString();
+                        deleteCommand.ExecuteNonQuery();
                     }
                     dr.Close();
 
