@@ -238,7 +238,7 @@ namespace norbelix.InvoiceSolution.Data
                     customerDto.CustomerId = (int)reader["CustomerId"];
                     customerDto.CustomerNo = (int)reader["CustomerNo"];
                     customerDto.CustomerName = reader["CustomerName"].ToString();
-                    if (lastCustomer == customerDto.CustomerName)
+                    if (customers.Count > 0 && lastCustomer == customerDto.CustomerName)
                     {
                         customerDto.SetDouble();
                         customers[customers.Count - 1].SetDouble();
