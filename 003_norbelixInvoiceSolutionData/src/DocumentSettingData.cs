@@ -112,7 +112,7 @@ namespace norbelix.InvoiceSolution.Data
 			System.Drawing.Imaging.ImageFormat format = null;
 			// LogotypeFormat is rewritten to one of BMP, JPG, GIF or TIF in upper case, so "jpg"
 			// is stored as "JPG". Any other value is cleared to an empty string and saved as NULL
-			// below. The matching ImageFormat is what Logotype is encoded with.
+			// below. The matching ImageFormat is what Logotype is encoded with, or BMP otherwise.
 			switch (DocumentSetting.LogotypeFormat.ToUpper())
 			{
 				case "BMP":
@@ -132,6 +132,7 @@ namespace norbelix.InvoiceSolution.Data
                     DocumentSetting.LogotypeFormat = "TIF";
                     break;
                 default:
+                    format = System.Drawing.Imaging.ImageFormat.Bmp;
                     DocumentSetting.LogotypeFormat = String.Empty;
                     break;
             }
