@@ -424,7 +424,7 @@ namespace norbelix.InvoiceSolution.Data
         public static bool CheckInvoiceNoExists(int invoiceNo)
         {
             bool isNoExixt = false;
-            string query = "SELECT * FROM Invoice WHERE InvoiceNo = " + invoiceNo;
+            string query = "SELECT * FROM Invoice WHERE InvoiceNo = " + invoiceNo + " AND CompanyId = @CompanyId";
             using (var connection = new SqlCeConnection(PublicGeneral.ConnectionString))
             {
 
@@ -432,6 +432,7 @@ namespace norbelix.InvoiceSolution.Data
                 {
                     CommandType = CommandType.Text
                 };
+                cmd.Parameters.AddWithValue("@CompanyId", PublicGeneral.CompanyId);
                 connection.Open();
                 SqlCeDataReader reader = cmd.ExecuteReader();
                 while (reader.Read())
