@@ -153,9 +153,9 @@ namespace norbelix.InvoiceSolution.Data
                         invoiceRowDto.VatDto = VatData.Get((int)reader["VatId"]);
                     }
 
-                    // -1 marks a row without an item. In that case ItemDto is null and ItemId
+                    // -1 or NULL marks a row without an item. In that case ItemDto is null and ItemId
                     // keeps its default value.
-                    if ((int)reader["ItemId"] != -1)
+                    if (reader["ItemId"] != DBNull.Value && (int)reader["ItemId"] != -1)
                     {
                         invoiceRowDto.ItemDto = ItemData.Get((int)reader["ItemId"]);
                         invoiceRowDto.ItemId = (int)reader["ItemId"];
