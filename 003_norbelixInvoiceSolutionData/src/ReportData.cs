@@ -36,8 +36,8 @@ namespace norbelix.InvoiceSolution.Data
                     // rethrown. Blocks already processed keep the values set on them.
                     foreach (TimeBlock timeBlock in list)
                     {
-                        command.Parameters["StartDate"].Value = timeBlock.StartDate;
-                        command.Parameters["EndDate"].Value = timeBlock.EndDate;
+                        command.Parameters["@StartDate"].Value = timeBlock.StartDate;
+                        command.Parameters["@EndDate"].Value = timeBlock.EndDate;
                         value = command.ExecuteScalar();
                         // SUM over no matching rows returns NULL, which is reported here as 0.00.
                         if (value == DBNull.Value)
