@@ -1765,7 +1765,7 @@ namespace norbelix.InvoiceSolution.Data
             command.CommandText = "CREATE TABLE Title (TitleId INT  IDENTITY (1, 1) PRIMARY KEY, Title NVARCHAR(19) NOT NULL, SortOrder INT NOT NULL, CompanyId INT NOT NULL)";
             command.ExecuteNonQuery();
 
-            command.CommandText = "ALTER TABLE Vat ADD CONSTRAINT FK_CompanyTitle FOREIGN KEY (CompanyId) REFERENCES Company(CompanyId)";
+            command.CommandText = "ALTER TABLE Title ADD CONSTRAINT FK_CompanyTitle FOREIGN KEY (CompanyId) REFERENCES Company(CompanyId)";
             command.ExecuteNonQuery();
 
             /* The InvoiceTitle colum moves to the new table Title*/
