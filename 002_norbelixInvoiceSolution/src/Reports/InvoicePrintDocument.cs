@@ -222,14 +222,12 @@ namespace norbelix.InvoiceSolution.Reports
                 // line lands at 780 + 2 * 15 = 810, which is still allowed.
                 if ((((lines.Count - 1) * row) + y) > rowYEnd)
                 {
-                    // If the row is taller than the whole band (more than 34 lines at 15 each),
-                    // false is returned and no further page is requested.
-                    if (rowYEnd - rowYStart < (lines.Count * row))
+                    // A row taller than the whole band (more than 34 lines at 15 each) is drawn
+                    // whole from the top of a page instead of moving to a new page.
+                    if (y > rowYStart || rowYEnd - rowYStart >= (lines.Count * row))
                     {
-                        return false;
+                        return true;
                     }
-
-                    return true;
                 }
 
                 string quantity;

@@ -277,17 +277,11 @@ namespace norbelix.InvoiceSolution.Reports
                 // Checks whether the top of the row's last line would pass the limit. For example,
                 // 3 lines at yPos 790 give 2 * 15 + 790 = 820, which is over 810, so the row moves
                 // to the next page.
-                if ((lines.Count - 1) * paddingBox5 + yPos > yContentUpLimit)
+                // The content area is 410 units high; a row taller than that is drawn from the top
+                // of its page anyway.
+                if ((lines.Count - 1) * paddingBox5 + yPos > yContentUpLimit && yPos > yContentDownLimit)
                 {
-                    // The content area is 410 units high, so it holds at most 27 lines at 15 each.
-                    // A taller row would not fit on a fresh page either, so the method returns
-                    // false and pagination ends instead of asking for endless pages.
-                    if ((yContentUpLimit - yContentDownLimit) < (lines.Count * paddingBox5))
-                    {
-                        return false;
-                    }
-                    else
-                        return true;
+                    return true;
                 }
 
                 // A zero value prints as blank, which lets text-only rows show no figures.
