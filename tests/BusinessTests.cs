@@ -213,6 +213,21 @@ public class BusinessTests
 
         Assert.True(new Invoice(Invoice.Get(second.Id)).Delete());
         Assert.Equal(new[] { 3, 1 }, Invoice.GetSearch(10, false).Select(i => i.InvoiceNo));
+
+        CompanySetting.IsVatPrice = true;
+        dto = Invoice.Get(first.Id);
+        (dto.RowList[0].Quantity, dto.RowList[0].UnitPrice, dto.RowList[0].Amount) = (3, 9.99m, 29.97m);
+        (dto.RowList[3].Quantity, dto.RowList[3].UnitPrice, dto.RowList[3].Amount) = (0, 0, 75);
+        dto.RowList[0].RowState = dto.RowList[3].RowState = RowState.Modified;
+        new Invoice(dto).Update();
+        dto = Invoice.Get(first.Id);
+        Assert.Equal(new[] { 29.97m, 75m }, new[] { dto.RowList[0].Amount, dto.RowList[3].Amount });
+        CompanySetting.IsVatPrice = false;
+
+        // A credit of ROT work above the company's maximum is capped at that maximum too.
+        var roof = new InvoiceRowDto(0, -1, "Roof", 1, 100000, 100000, RowState.New, 0, VatOf(25).VatId, 25, 0, true);
+        credit = new Invoice(Invoice.Get(NewInvoice(NewCustomer("Ahl HB"), March, roof).Id)).CreditInvoice("Credit");
+        Assert.Equal(50000m, Invoice.GetRealTimeDto(Invoice.Get(credit.InvoiceId), true).RotDto.DiscountSum);
     }
 
     [Fact]

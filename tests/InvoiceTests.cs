@@ -232,6 +232,15 @@ public class InvoiceTests
 
         Assert.True(pages > 1);
         Assert.Equal(pages, PdfReader.Open(path, PdfDocumentOpenMode.Import).PageCount);
+
+        // A row taller than a page is drawn from the top of its own page, and the rows after it follow.
+        dto.RowList.Insert(30, Row(string.Join("\n", Enumerable.Range(0, 40)), 1, 10, 25));
+        pages = InvoicePageCounter.GetNumberOfPages(dto.RowList, 0);
+        new InvoicePdfDocument(dto, Invoice.GetRealTimeDto(dto, false), dto.Title, new List<string>(), pages).Save(path);
+        Assert.Equal(pages, PdfReader.Open(path, PdfDocumentOpenMode.Import).PageCount);
+
+        string text = "Consulting work on the new accounting system, with installation, configuration and a day of training for the staff";
+        Assert.Equal(text, string.Concat(General.GetInvoiceRowsLinesFromTextBox(text)));
     }
 
     [Fact]

@@ -191,7 +191,11 @@ public class RegistersTests
             form.Display();
             Assert.Equal(new[] { Strings.CustomerForm.String32 }, Answering(() => Call(form, "Save"), Reply(DialogResult.OK)));
             Field<TextBox>(form, "customerNameTextBox").Text = "O'Brien Ltd";
+            Field<CheckBox>(form, "regCheckBox").Checked = true;
+            Field<TextBox>(form, "freeTextBox").Text = "Net 10";
+            Field<TextBox>(form, "discountTextBox").Text = "5";
             Call(form, "Save");
+            Assert.Equal((string.Empty, "0"), (Field<TextBox>(form, "freeTextBox").Text, Field<TextBox>(form, "discountTextBox").Text));
         }
         using (var search = new CustomerSearchForm())
         {
