@@ -170,8 +170,8 @@ namespace norbelix.InvoiceSolution.Business {
     public static IList<InvoiceSearchDto> GetSearch(string where, bool excludeCreditInvoices) {
       return InvoiceData.GetSearch(where, excludeCreditInvoices);
     }
-    public static InvoiceSearchDto GetInvoiceSearchDto(int itemId) {
-      return InvoiceData.GetInvoiceSearchDto(itemId);
+    public static InvoiceSearchDto GetInvoiceSearchDto(int invoiceId) {
+      return InvoiceData.GetInvoiceSearchDto(invoiceId);
     }
     public static IList<InvoiceSearchDto> GetSearch(int top, bool excludeCreditInvoices) {
       return InvoiceData.GetSearch(top, excludeCreditInvoices);
@@ -203,7 +203,7 @@ namespace norbelix.InvoiceSolution.Business {
     /// </summary>
     public static IList<BookkeepingDto> BookkeepingReport(DateTime fromDate, DateTime toDate, bool all) {
       IList<InvoiceDto> invoiceDtoList = InvoiceData.GetBookkeepingInvoiceList(fromDate, toDate);
-      IList<Invoice> dtoList = new List<Invoice>();
+      IList<Invoice> invoiceList = new List<Invoice>();
       IList<InvoiceRowDto> list;
       InvoiceRow ir = new InvoiceRow();
       Invoice i;
@@ -211,14 +211,14 @@ namespace norbelix.InvoiceSolution.Business {
         list = ir.GetList(idto.InvoiceId);
         idto.SetRowList(list);
         i = new Invoice(idto);
-        dtoList.Add(i);
+        invoiceList.Add(i);
       }
 
       IList<BookkeepingDto> bookList = InvoiceData.GetInvoiceEvents(fromDate, toDate, all);
       foreach (BookkeepingDto bdto in bookList) {
         // This is a linear scan per event, so the cost grows with events times invoices. The break
         // keeps only the first invoice with a matching id.
-        foreach (Invoice invoice in dtoList) {
+        foreach (Invoice invoice in invoiceList) {
           if (bdto.InvoiceId == invoice.InvoiceId) {
             // The rot flag is passed as false here, so rot handling in RealTime.Get is never
             // requested from this report.
@@ -302,9 +302,8 @@ namespace norbelix.InvoiceSolution.Business {
           cmd1.Transaction = trans;
           InvoiceDto dto = GetDto();
           InvoiceData.Update(dto, cmd);
-          int id = invoiceId;
           foreach (InvoiceRow row in InvoiceRows) {
-            row.InvoiceId = id;
+            row.InvoiceId = invoiceId;
             // Rows in any other state are left untouched. A row marked Deleted is still in the
             // in-memory list after the update.
             switch (row.RowState) {
@@ -503,7 +502,7 @@ namespace norbelix.InvoiceSolution.Business {
         if (amount != 0) {
           vatValue = row.Vat.VatValue;
           if (CompanySetting.IsVatPrice) {
-            amount = amount / (decimal)(1 + (vatValue / 100));
+            amount = amount / (1 + (vatValue / 100));
           }
           dto = new RealTimeRowDto(vatValue, amount, row.IsRot, row.Discount);
           list.Add(dto);
@@ -709,7 +708,7 @@ SalesSumsDto.InvoiceSelection selection) {
       RealTimeDto realTimeDto;
       foreach (InvoiceDto dto in sumList) {
         tmpDto = new SalesSumsDto();
-        tmpDto.Specification = PublicGeneral.StringLimiter(dto.CustomerDto.CustomerName, 25);
+        tmpDto.Specification = dto.CustomerDto.CustomerShortName;
         realTimeDto = GetRealTimeDto(dto, false);
 
         tmpDto.InvoiceNo = dto.InvoiceNo;

@@ -211,9 +211,7 @@ namespace norbelix.InvoiceSolution.Business
         /// <returns>List<InvoiceRowDto></returns>
         public static List<InvoiceRowDto> GetSalesPerItem(DateTime fromDate, DateTime toDate, SalesSumsDto.InvoiceSelection selection)
         {
-            List<InvoiceRowDto> invoiceRowList = InvoiceRowData.GetSalesPerItem(fromDate, toDate, selection);
-
-            return invoiceRowList;
+            return InvoiceRowData.GetSalesPerItem(fromDate, toDate, selection);
         }
 
         /// <summary>

@@ -159,8 +159,8 @@ namespace norbelix.InvoiceSolution.Business
 
         private void SetUnitPrice(ItemDto dto)
         {
-            decimal unitPriceWithoutVat = dto.UnitPrice;
-            dto.UnitPrice = unitPriceWithoutVat / (1 + (dto.VatDto.VatValue / 100));            
+            decimal unitPriceWithVat = dto.UnitPrice;
+            dto.UnitPrice = unitPriceWithVat / (1 + (dto.VatDto.VatValue / 100));            
         }
 
         private static void SetVatPrice(ItemDto dto)

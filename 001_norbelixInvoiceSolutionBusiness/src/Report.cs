@@ -34,9 +34,7 @@ namespace norbelix.InvoiceSolution.Business
         {
             // Data layer does the date filtering and grouping, so this wrapper adds no checks on
             // the date range or its order.
-            IList<CustomerBlock> customerBlock = ReportData.GetCustomerBlock(startDate, endDate, selection);
-            
-            return customerBlock;
+            return ReportData.GetCustomerBlock(startDate, endDate, selection);
         }
 
         /// <summary>
@@ -48,10 +46,7 @@ namespace norbelix.InvoiceSolution.Business
         /// <returns>IList<ItemBlock></returns>
         public static IList<ItemBlock> GetItemBlock(DateTime startDate, DateTime endDate, SalesSumsDto.InvoiceSelection selection)
         {
-            // Result is an item list even though the local is named for customers.
-            IList<ItemBlock> customerBlock = ReportData.GetItemBlock(startDate, endDate, selection);
-            
-            return customerBlock;
+            return ReportData.GetItemBlock(startDate, endDate, selection);
         }
     }
 }

@@ -49,7 +49,7 @@ namespace norbelix.InvoiceSolution.Data
 
                 // A null name is stored as an empty string, so "no computer" can be either NULL or
                 // empty in the table.
-                command.Parameters.AddWithValue("@MachineName", (object)machineName ?? string.Empty);
+                command.Parameters.AddWithValue("@MachineName", machineName ?? string.Empty);
 
                 command.Connection = connection;
                 connection.Open();

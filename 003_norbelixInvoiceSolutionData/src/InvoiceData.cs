@@ -144,10 +144,10 @@ namespace norbelix.InvoiceSolution.Data
                     CommandType = System.Data.CommandType.Text
                 };
                 connection.Open();
-                object reader = cmd.ExecuteScalar();
-                if (reader != null)
+                object result = cmd.ExecuteScalar();
+                if (result != null)
                 {
-                    invoiceNo = (int)reader;
+                    invoiceNo = (int)result;
                 }
 
             }
@@ -155,9 +155,9 @@ namespace norbelix.InvoiceSolution.Data
 
         }
 
-        public static InvoiceSearchDto GetInvoiceSearchDto(int itemId)
+        public static InvoiceSearchDto GetInvoiceSearchDto(int invoiceId)
         {
-            var query = GetInvoiceSearchDtoScript(itemId);
+            var query = GetInvoiceSearchDtoScript(invoiceId);
 
             var invoiceDto = new InvoiceSearchDto();
             using (var connection = new SqlCeConnection(PublicGeneral.ConnectionString))
@@ -877,10 +877,10 @@ namespace norbelix.InvoiceSolution.Data
                 };
 
                 connection.Open();
-                object reader = cmd.ExecuteScalar();
-                if (reader != DBNull.Value)
+                object maxNo = cmd.ExecuteScalar();
+                if (maxNo != DBNull.Value)
                 {
-                    int invoicNo = (int)reader;
+                    int invoicNo = (int)maxNo;
                     newInvoiceNo = invoicNo + 1;
                 }
                 else

@@ -141,7 +141,7 @@ namespace norbelix.InvoiceSolution.Data
 
         public static IList<ReminderDto> Get(int invoiceId)
         {
-            IList<ReminderDto> customerAccounts = new List<ReminderDto>();
+            IList<ReminderDto> reminders = new List<ReminderDto>();
 
             using (SqlCeConnection connection = new SqlCeConnection(PublicGeneral.ConnectionString))
             {
@@ -162,11 +162,11 @@ namespace norbelix.InvoiceSolution.Data
                     reminder.ReminderDate = (DateTime)reader["ReminderDate"];
                     reminder.Level = (byte) reader["Level"];
 
-                    customerAccounts.Add(reminder);
+                    reminders.Add(reminder);
                 }
             }
 
-            return customerAccounts;
+            return reminders;
         }
 
         public static bool IsReminded(int invoiceId)
