@@ -767,16 +767,16 @@ namespace norbelix.InvoiceSolution.Base
 				DateTime f, s;
 				decimal f1, s1;
 				int f2, s2;
-				bool filtDate = false, sfirstDate = false, fdec = false, sdec = false, fint = false, sint = false;
+				bool fdate = false, sdate = false, fdec = false, sdec = false, fint = false, sint = false;
 				ListViewItem x = (ListViewItem)xvalue;
 				ListViewItem y = (ListViewItem)yvalue;
-				filtDate = DateTime.TryParse(x.SubItems[column].Text, out f);
-				sfirstDate = DateTime.TryParse(y.SubItems[column].Text, out s);
+				fdate = DateTime.TryParse(x.SubItems[column].Text, out f);
+				sdate = DateTime.TryParse(y.SubItems[column].Text, out s);
 				fdec = decimal.TryParse(x.SubItems[column].Text, out f1);
 				sdec = decimal.TryParse(y.SubItems[column].Text, out s1);
 				fint = int.TryParse(x.SubItems[column].Text, out f2);
 				sint = int.TryParse(y.SubItems[column].Text, out s2);
-				if (filtDate && (sfirstDate != false))
+				if (fdate && (sdate != false))
 				{
 					result = DateTime.Compare(f, s);
 				}

@@ -114,11 +114,11 @@ namespace norbelix.InvoiceSolution.Common
         {
             IList<DiscountRowDto> gridList = new List<DiscountRowDto>();
 
-            DiscountRowDto invoiceRow;
+            DiscountRowDto discountRow;
             foreach (var item in list)
             {
-                invoiceRow = new DiscountRowDto(item.VatId, item.ItemId, item.Amount);
-                gridList.Add(invoiceRow);
+                discountRow = new DiscountRowDto(item.VatId, item.ItemId, item.Amount);
+                gridList.Add(discountRow);
             }
             return gridList;
         }

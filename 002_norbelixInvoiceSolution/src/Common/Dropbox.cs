@@ -119,9 +119,7 @@ namespace norbelix.InvoiceSolution.Common
         {
             // Plain string concatenation, so with no Dropbox folder the checked path is just the
             // system subfolder path on its own.
-            bool versionOk = Static.DatabaseVersionsIsConsistent(GetDropboxPath()+SystemFolderPartialPath);
-            
-            return versionOk;
+            return Static.DatabaseVersionsIsConsistent(GetDropboxPath()+SystemFolderPartialPath);
         }
 
         private void GatherInformation()

@@ -133,8 +133,7 @@ namespace norbelix.InvoiceSolution.Common
         public static string GetVersion()
         {
             var version = Assembly.GetExecutingAssembly().GetName().Version;
-            int major = version.Major;
-            return major + "." + version.Minor;
+            return version.Major + "." + version.Minor;
         }
 
         /// <summary>
@@ -386,8 +385,8 @@ namespace norbelix.InvoiceSolution.Common
             {
                 // Reads the default value of the Mail clients key. It yields "none" when the value
                 // is absent, and any exception counts as false.
-                object valueType = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Clients\Mail", string.Empty, "none");                
-                if (valueType.ToString() == "Windows Live Mail")
+                object mailClient = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\Clients\Mail", string.Empty, "none");                
+                if (mailClient.ToString() == "Windows Live Mail")
                 {
                     result = true;
                 }
@@ -407,14 +406,12 @@ namespace norbelix.InvoiceSolution.Common
 
         public static IList<string> GetFreeTextlinesFromTextBox(string text)
         {
-            // Width in pixels of the free-text area.
-            return GetLinesFromTextBox(text, 700);
+            return GetLinesFromTextBox(text, Constants.FreeTextWidth);
         }
 
         public static IList<string> GetInvoiceRowsLinesFromTextBox(string text)
         {
-            // Width in pixels of an invoice row's text area.
-            return GetLinesFromTextBox(text, 430);
+            return GetLinesFromTextBox(text, Constants.InvoiceRowWitdth);
         }
 
         /// <summary>
@@ -430,7 +427,7 @@ namespace norbelix.InvoiceSolution.Common
             var textBoxLines = new List<string>();
             using (var txt = new TextBox
                           {
-                              Font = new Font("Arial", 12f, FontStyle.Regular, GraphicsUnit.Pixel),
+                              Font = new Font("Arial", Constants.InvoiceRowFontSize, FontStyle.Regular, GraphicsUnit.Pixel),
                               Multiline = true,
                               Width = width,
                               ScrollBars = ScrollBars.Vertical,
@@ -589,8 +586,8 @@ namespace norbelix.InvoiceSolution.Common
 
         public static IList<CurrencyDto> SortCurrencyDtoList(IList<CurrencyDto> listToSort)
         {
-            IList<CurrencyDto> actual = new List<CurrencyDto>();
-            IList<CurrencyDto> actual2 = new List<CurrencyDto>();
+            IList<CurrencyDto> less = new List<CurrencyDto>();
+            IList<CurrencyDto> greater = new List<CurrencyDto>();
             if (listToSort.Count <= 1)
             {
                 return listToSort;
@@ -609,15 +606,15 @@ namespace norbelix.InvoiceSolution.Common
                 // the pivot go to the left side, so duplicates survive the sort.
                 if (dto.ToString().CompareTo(pivot.ToString()) <= 0)
                 {
-                    actual.Add(dto);
+                    less.Add(dto);
                 }
                 else
                 {
-                    actual2.Add(dto);
+                    greater.Add(dto);
                 }
             }
             // The recursion ends at lists of 0 or 1 items, which are returned as they are.
-            return MergeCurrencyDto(SortCurrencyDtoList(actual), pivot, SortCurrencyDtoList(actual2));
+            return MergeCurrencyDto(SortCurrencyDtoList(less), pivot, SortCurrencyDtoList(greater));
         }
 
         internal static bool DropBoxSyncQuestion()

@@ -71,9 +71,9 @@ namespace norbelix.InvoiceSolution.Common
             {
                 // Only the first matching type is handled per form, so a form that is several of
                 // these types is only cleared as an invoice search.
-                if (openForm is Forms.InvoiceSearchForm forms)
+                if (openForm is Forms.InvoiceSearchForm invoiceSearchForm)
                 {
-                    forms.DeleteListviewItem(invoiceId);
+                    invoiceSearchForm.DeleteListviewItem(invoiceId);
                 }
                 else if (openForm is Forms.ManageCreditInvoiceForm creditInvoiceForm)
                 {

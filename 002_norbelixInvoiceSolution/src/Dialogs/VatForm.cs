@@ -65,9 +65,7 @@ namespace norbelix.InvoiceSolution.Dialogs
     				// gives 12.36.
     				result = Math.Round(result, 2);
 
-    				VatDto dto = new VatDto() { VatValue = result };
-
-    				this.dto = dto;
+    				this.dto = new VatDto() { VatValue = result };
 
     				Close();
     			}

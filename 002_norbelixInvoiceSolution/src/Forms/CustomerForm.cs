@@ -448,14 +448,14 @@ namespace norbelix.InvoiceSolution.Forms
         private void SetTitle()
         {
             int totalScreenWidth = 30;                  // Total screen width in number of chars
-            string invoiceTitle = this.customerDto.CustomerName;
+            string customerName = this.customerDto.CustomerName;
 
-            if (invoiceTitle.Length > totalScreenWidth)
+            if (customerName.Length > totalScreenWidth)
             {
-                invoiceTitle = invoiceTitle.Substring(0, totalScreenWidth) + "...";
+                customerName = customerName.Substring(0, totalScreenWidth) + "...";
             }
 
-            this.Text = CustomerFormStrings.String4 + " " + invoiceTitle + " - " + PublicGeneral.ApplicationName;
+            this.Text = CustomerFormStrings.String4 + " " + customerName + " - " + PublicGeneral.ApplicationName;
         }
 
         private void RefreshUI()
@@ -677,12 +677,12 @@ namespace norbelix.InvoiceSolution.Forms
 
         private void DiscountTextBox_Leave(object sender, System.EventArgs e)
         {
-            decimal correctCurrency = 0;
-            bool correctNumber = decimal.TryParse(this.discountTextBox.Text, out correctCurrency);
+            decimal discount = 0;
+            bool isNumber = decimal.TryParse(this.discountTextBox.Text, out discount);
 
-            if (correctNumber)
+            if (isNumber)
             {
-                this.discountTextBox.Text = PublicGeneral.ToCurrencyNumberString(correctCurrency);
+                this.discountTextBox.Text = PublicGeneral.ToCurrencyNumberString(discount);
             }
             else
             {

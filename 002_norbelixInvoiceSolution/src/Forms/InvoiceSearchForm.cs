@@ -799,10 +799,9 @@ namespace norbelix.InvoiceSolution.Forms
         {
             try
             {
-                // Passed to GetRealTimeDto for every invoice and set when either company flag is
+                // Passed to GetRealTimeDto for every invoice; true when either company flag is
                 // on.
-                var HasRotRutNo = false;
-                if (CompanySetting.IsRot || CompanySetting.IsRut) HasRotRutNo = true;
+                var isRot = CompanySetting.IsRot || CompanySetting.IsRut;
 
                 // The count is taken before the confirmation, so both messages report the number
                 // selected at that moment.
@@ -820,7 +819,7 @@ namespace norbelix.InvoiceSolution.Forms
                     {
                         var invoiceId = ((InvoiceSearchDto)r.Tag).InvoiceId;
                         var invoiceDto = Invoice.Get(invoiceId);
-                        var realTimeDto = Invoice.GetRealTimeDto(invoiceDto, HasRotRutNo);
+                        var realTimeDto = Invoice.GetRealTimeDto(invoiceDto, isRot);
                         reportForm.Print(invoiceDto, realTimeDto);
                         // When this setting is on, each invoice is marked as sent right after it
                         // is printed. If a later invoice fails, the earlier ones stay printed and

@@ -195,7 +195,6 @@ namespace norbelix.InvoiceSolution.Forms
             var p = resultsFlowLayoutPanel.Location;
             // Puts the hits panel 1 pixel below the list after the list has been moved up.
             p.Y = resultListView.Location.Y + resultListView.Height + 1;
-            p.X = p.X;
             resultsFlowLayoutPanel.Location = p;
         }
 
@@ -663,8 +662,7 @@ namespace norbelix.InvoiceSolution.Forms
 
         private IList<ItemSearchDto> GetSearch(string where)
         {
-            IList<ItemSearchDto> result = Item.GetSearch(where);
-            return result; 
+            return Item.GetSearch(where);
         }
 
         /// <summary>

@@ -271,9 +271,7 @@ namespace norbelix.InvoiceSolution.Forms
 		{
 			if (_Common.PublicGeneral.IsDropbox)
 			{
-				bool restart = Properties.Settings.Default.Restart;
-
-				if (!restart)
+				if (!Properties.Settings.Default.Restart)
 				{
 					if (!_Common.General.DropBoxSyncQuestion())
 					{
@@ -632,20 +630,20 @@ namespace norbelix.InvoiceSolution.Forms
 
 					try
 					{
-						string fromPath = _Common.PublicGeneral.ConnectionPath;
-						string toPath = fileDialog.FileName;
+						string databasePath = _Common.PublicGeneral.ConnectionPath;
+						string backupPath = fileDialog.FileName;
 						// The live file must be deleted before the copy. Copy is called with
 						// overwrite false and would throw an IOException if the target still
 						// existed.
-						System.IO.File.Delete(fromPath);
-						System.IO.File.Copy(toPath, fromPath, false);
+						System.IO.File.Delete(databasePath);
+						System.IO.File.Copy(backupPath, databasePath, false);
 
 						// Runs against the copied file while it is still at ConnectionPath, before
 						// it is hidden again.
 						norbelix.InvoiceSolution.Business.Static.UpdateDatabase();
 
-						_Common.General.SetAttributeHidden(fromPath);
-						string file = _Common.General.GetFileNameFromFullPath(toPath);
+						_Common.General.SetAttributeHidden(databasePath);
+						string file = _Common.General.GetFileNameFromFullPath(backupPath);
 
 						MessageBox.Show(Resources.MainForm.String36,
 							messageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

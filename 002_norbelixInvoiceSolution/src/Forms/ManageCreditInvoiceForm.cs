@@ -73,7 +73,7 @@ namespace norbelix.InvoiceSolution.Forms
             searchButton.Click += new EventHandler(SearchButton_Click);
             openButton.Click += new EventHandler(OpenButton_Click);
             resultListView.DoubleClick += new EventHandler(ResultListView_DoubleClick);
-            this.FormClosed += new FormClosedEventHandler(PaymentForm_FormClosed);
+            this.FormClosed += new FormClosedEventHandler(ManageCreditInvoiceForm_FormClosed);
             resultMenuStrip.ItemClicked += new ToolStripItemClickedEventHandler(ResultMenuStrip_ItemClicked);
             this.KeyDown += new KeyEventHandler(ManageCreditInvoiceForm_KeyDown);
         }
@@ -248,7 +248,7 @@ namespace norbelix.InvoiceSolution.Forms
             Open();
         }
 
-        private void PaymentForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void ManageCreditInvoiceForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             WriteSetting();
         }

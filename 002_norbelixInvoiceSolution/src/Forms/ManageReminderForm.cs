@@ -72,7 +72,7 @@ namespace norbelix.InvoiceSolution.Forms
       resultListView.DoubleClick += ResultListView_DoubleClick;
 
       // Form
-      FormClosed += PaymentForm_FormClosed;
+      FormClosed += ManageReminderForm_FormClosed;
 
       // Menu
       resultMenuStrip.ItemClicked += ResultMenuStrip_ItemClicked;
@@ -189,7 +189,7 @@ namespace norbelix.InvoiceSolution.Forms
       Open();
     }
 
-    private void PaymentForm_FormClosed(object sender, FormClosedEventArgs e)
+    private void ManageReminderForm_FormClosed(object sender, FormClosedEventArgs e)
     {
       WriteSetting();
     }

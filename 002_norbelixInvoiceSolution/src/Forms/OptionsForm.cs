@@ -1131,7 +1131,7 @@ namespace norbelix.InvoiceSolution.Forms
                     // Sort order is the 1-based screen position. For rows [A (id 5), new row, B
                     // (id 2)] this gives A=1 and B=3, and GetVatInsertList gives the new row 2.
                     // Together the two lists keep the on-screen order.
-                    dto.SortOrder = Convert.ToInt32((i + 1).ToString());
+                    dto.SortOrder = i + 1;
                     list.Add(dto);
                 }
             }
@@ -1153,7 +1153,7 @@ namespace norbelix.InvoiceSolution.Forms
                 {
                     dto = new TitleDto();
                     dto.TitleId = Convert.ToInt32(titleListView.Items[i].Name);
-                    dto.SortOrder = Convert.ToInt32((i + 1).ToString());
+                    dto.SortOrder = i + 1;
                     list.Add(dto);
                 }
             }
@@ -1177,7 +1177,7 @@ namespace norbelix.InvoiceSolution.Forms
                     // stores dto.VatValue there. Rows loaded from the database have no Tag, but
                     // they carry a Name, so they never reach this line.
                     dto.VatValue = (decimal)vatListView.Items[i].Tag;
-                    dto.SortOrder = Convert.ToInt32((i + 1).ToString());
+                    dto.SortOrder = i + 1;
                     list.Add(dto);
                 }
             }
@@ -1199,7 +1199,7 @@ namespace norbelix.InvoiceSolution.Forms
                 {
                     dto = new TitleDto();
                     dto.Title = titleListView.Items[i].Text;
-                    dto.SortOrder = Convert.ToInt32((i + 1).ToString());
+                    dto.SortOrder = i + 1;
                     list.Add(dto);
                 }
             }
@@ -1452,7 +1452,7 @@ namespace norbelix.InvoiceSolution.Forms
         {
             TitleForm form = new TitleForm();
 
-            TitleDto dto = form.DisplayDialog(GetVatSortOrderTitle());
+            TitleDto dto = form.DisplayDialog(GetTitleSortOrder());
             if (dto != null)
             {
                 FillTitleList(dto);
@@ -1462,7 +1462,7 @@ namespace norbelix.InvoiceSolution.Forms
         /// <summary>
         /// Returns the next number to be used as sortorder on the TitleList
         /// </summary>
-        int GetVatSortOrderTitle()
+        int GetTitleSortOrder()
         {
             // The next title sort order works the same way as GetVatSortOrderValue: the largest
             // shown value plus one, or 0 for an empty list.
