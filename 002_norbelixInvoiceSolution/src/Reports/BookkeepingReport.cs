@@ -117,8 +117,8 @@ namespace norbelix.InvoiceSolution.Reports
 
         private void PdfButton_Click(object sender, EventArgs e)
         {
-            BookkeepingPdfDocument event1PdfDocument = new BookkeepingPdfDocument(this.list, this.fromDate, this.toDate, this.selection);
-            this.ShowSaveDialog(event1PdfDocument);
+            BookkeepingPdfDocument document = new BookkeepingPdfDocument(this.list, this.fromDate, this.toDate, this.selection);
+            this.ShowSaveDialog(document);
         }
 
         /// <summary>
@@ -164,7 +164,7 @@ namespace norbelix.InvoiceSolution.Reports
         {
             try
             {
-                BookkeepingPdfDocument eventPdfDocument = new BookkeepingPdfDocument(this.list, this.fromDate, this.toDate, this.selection);
+                BookkeepingPdfDocument document = new BookkeepingPdfDocument(this.list, this.fromDate, this.toDate, this.selection);
 
                 // Save and mail
                 string recipient = string.Empty;
@@ -175,7 +175,7 @@ namespace norbelix.InvoiceSolution.Reports
                 {
                     fileName = PublicGeneral.ConnectionFolder + @"\" + this.fileName;
                 }
-                eventPdfDocument.Save(fileName);
+                document.Save(fileName);
                 General.SendMail(recipient, fileName, this.messageBoxCaption, BookkeepingReportResources.String3);
             }
             catch (Exception exception)

@@ -159,7 +159,7 @@ namespace norbelix.InvoiceSolution.Reports
             string address2String = dto.Address2;
             string address3String = dto.Address3;
             // Text in Row 1
-            int textRow1YValue = 175;
+            int valueColumnX = 175;
             int textRow2YValue = 185;
             int textRow3YValue = 205;
             int textRow4YValue = 225;
@@ -169,7 +169,7 @@ namespace norbelix.InvoiceSolution.Reports
             if (!dto.IsCreditInvoice)
             {
                 gw.DrawString(Resources.InvoicePrintDocument.String2, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow2YValue, GraphicsWrapper.Alignment.Left);
-                gw.DrawString(dueDateString, normalTextSize, FontStyle.Regular, Color.Black, textRow1YValue, textRow2YValue, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(dueDateString, normalTextSize, FontStyle.Regular, Color.Black, valueColumnX, textRow2YValue, GraphicsWrapper.Alignment.Left);
                 gw.DrawString(dueString, normalTextSize, FontStyle.Regular, Color.Black, 265, textRow2YValue, GraphicsWrapper.Alignment.Left);
             }
             else
@@ -178,9 +178,9 @@ namespace norbelix.InvoiceSolution.Reports
                 gw.DrawString(Business.Invoice.GetNo(dto.OriginId).ToString(), normalTextSize, FontStyle.Regular, Color.Black, 245, textRow2YValue, GraphicsWrapper.Alignment.Left);
             }
             gw.DrawString(Resources.InvoicePrintDocument.String5, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow3YValue, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(ourRefString, normalTextSize, FontStyle.Regular, Color.Black, textRow1YValue,  textRow3YValue, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(ourRefString, normalTextSize, FontStyle.Regular, Color.Black, valueColumnX,  textRow3YValue, GraphicsWrapper.Alignment.Left);
             gw.DrawString(Resources.InvoicePrintDocument.String4, normalTextSize, FontStyle.Regular, Color.Black, 65, textRow4YValue, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(yourRefString, normalTextSize, FontStyle.Regular, Color.Black, textRow1YValue, textRow4YValue, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(yourRefString, normalTextSize, FontStyle.Regular, Color.Black, valueColumnX, textRow4YValue, GraphicsWrapper.Alignment.Left);
             gw.DrawRoundRectangle(new Rectangle(414, 45, 169, 28), 1.7, Color.DarkGray, radius);
 
 
@@ -197,12 +197,12 @@ namespace norbelix.InvoiceSolution.Reports
 
             // This value is the x position of the address block, just inside the box that starts
             // at 415.
-            int textRow3YValue2 = 430;
+            int addressX = 430;
             gw.DrawRoundRectangle(new Rectangle(415, 125, 350, 116), 1.7, Color.DarkGray, radius);
-            gw.DrawString(customerNameString, normalTextSize, FontStyle.Regular, Color.Black, textRow3YValue2, 145, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(address1String, normalTextSize, FontStyle.Regular, Color.Black, textRow3YValue2, 165, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(address2String, normalTextSize, FontStyle.Regular, Color.Black, textRow3YValue2, 185, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(address3String, normalTextSize, FontStyle.Regular, Color.Black, textRow3YValue2, 205, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(customerNameString, normalTextSize, FontStyle.Regular, Color.Black, addressX, 145, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(address1String, normalTextSize, FontStyle.Regular, Color.Black, addressX, 165, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(address2String, normalTextSize, FontStyle.Regular, Color.Black, addressX, 185, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(address3String, normalTextSize, FontStyle.Regular, Color.Black, addressX, 205, GraphicsWrapper.Alignment.Left);
 
             // The column headings use the same x positions and alignments as the row values in
             // Details (70 left, and 543, 613, 706, 760 right). Both places must change together.
@@ -223,14 +223,12 @@ namespace norbelix.InvoiceSolution.Reports
         /// <returns>Returns true if page break is needed</returns>
         public bool Details(XGraphics g)
         {
-            int detailsHeight = 15;
-
             GraphicsWrapper gw = new GraphicsWrapper(g);
             // Rows start just below the heading box, which spans 265 to 290.
-            float startPos = 297;
+            float startPos = InvoiceConstants.YStart;
             // maxPos leaves room above the VAT box and sums that ReportFoot places from about 880
             // downward on the last page.
-            float maxPos = 810;
+            float maxPos = InvoiceConstants.YEnd;
             
             float yValue = startPos;
             IList<InvoiceRowDto> rowToPrint = invoiceDto.RowList;
@@ -250,11 +248,11 @@ namespace norbelix.InvoiceSolution.Reports
                 // An invoice row is never split across pages. A row of N text lines puts its last
                 // line at yValue + (N-1)*15. For example, 3 lines starting at 297 end at 327, and
                 // the next row begins at 347.
-                if (((invoiceText.Count - 1) * detailsHeight) + yValue > maxPos)
+                if (((invoiceText.Count - 1) * InvoiceConstants.FreetextRowDistance) + yValue > maxPos)
                 {
                     // The usable height is 810 - 297 = 513. A row taller than that span is drawn
                     // whole from the top of a page instead of moving to a new page.
-                    if (yValue > startPos || maxPos - startPos >= invoiceText.Count * detailsHeight) return true;
+                    if (yValue > startPos || maxPos - startPos >= invoiceText.Count * InvoiceConstants.FreetextRowDistance) return true;
 
                 }
                 // A zero value prints as a blank cell rather than 0, so text-only rows show no
@@ -266,14 +264,12 @@ namespace norbelix.InvoiceSolution.Reports
                 // shows a VAT rate.
                 string vatValue = rowToPrint[rowToPrintCounter].Amount == 0 ? String.Empty : PublicGeneral.VatToString(rowToPrint[rowToPrintCounter].VatDto.VatValue);
                  
-               int y = 0;
-
-                for (y = 0; y < invoiceText.Count; y++)
+                for (int line = 0; line < invoiceText.Count; line++)
                 {
                     // Only lines after the first move down, so a one-line row stays at the row's
                     // starting y.
-                    if (y > 0) yValue += 15;
-                    gw.DrawString(invoiceText[y], 12, FontStyle.Regular, Color.Black, 70, yValue, GraphicsWrapper.Alignment.Left);
+                    if (line > 0) yValue += InvoiceConstants.FreetextRowDistance;
+                    gw.DrawString(invoiceText[line], 12, FontStyle.Regular, Color.Black, 70, yValue, GraphicsWrapper.Alignment.Left);
                 }
                 // The numeric columns are drawn at the y of the row's last text line, so
                 // multi-line rows have their figures on the bottom line.
@@ -283,11 +279,11 @@ namespace norbelix.InvoiceSolution.Reports
                 gw.DrawString(vatValue, 12, FontStyle.Regular, Color.Black, 760, yValue, GraphicsWrapper.Alignment.Right);
                 // Each row adds 20 after its last line, which leaves 5 more than the 15 line
                 // spacing as a gap between rows.
-                yValue += 20;
+                yValue += InvoiceConstants.InvoiceRowDistance;
                 rowsWritten++;
             }
             // Leaves a 40 gap between the last invoice row and the free text on the same page.
-            yValue += 40;
+            yValue += InvoiceConstants.FreeTextBeginPosition;
 
             // Free text resumes from freetextRowsWritten, so it continues on the next page after a
             // break. It is checked only against maxPos, not against the footer area.
@@ -299,7 +295,7 @@ namespace norbelix.InvoiceSolution.Reports
                 }
 
                 gw.DrawString(freeText[rowToPrintCounter], 14.6, FontStyle.Regular, Color.Black, 65, yValue, GraphicsWrapper.Alignment.Left);
-                yValue += 15;
+                yValue += InvoiceConstants.FreetextRowDistance;
                 freetextRowsWritten++;
             }
             

@@ -194,8 +194,8 @@ namespace norbelix.InvoiceSolution.Reports
             else
             {
                 //If current invoice is credit invoice then get original invoice no to dysplay on field invoice date.
-                string invoiceDateTmp = " " + Business.Invoice.GetNo(i.OriginId).ToString();
-                gWrapper.DrawString(Resources.InvoiceReport.String5 + invoiceDateTmp, fontsize, FontStyle.Regular, Color.Black, 425, y1, GraphicsWrapper.Alignment.Left);
+                string originInvoiceNo = " " + Business.Invoice.GetNo(i.OriginId).ToString();
+                gWrapper.DrawString(Resources.InvoiceReport.String5 + originInvoiceNo, fontsize, FontStyle.Regular, Color.Black, 425, y1, GraphicsWrapper.Alignment.Left);
             }
 
             int y2 = 145;
@@ -232,7 +232,7 @@ namespace norbelix.InvoiceSolution.Reports
             int y = 373;
             // The box width is 850 - 2 * 75 = 700, so it runs from 75 to 775, matching the footer
             // line.
-            gWrapper.DrawRoundRectangle(new Rectangle(outerLeftMargin, y - 6, Convert.ToInt32(s.Width) - (outerLeftMargin * 2), 25), 1.7, Color.DarkGray, radius);
+            gWrapper.DrawRoundRectangle(new Rectangle(outerLeftMargin, y - 6, s.Width - (outerLeftMargin * 2), 25), 1.7, Color.DarkGray, radius);
             gWrapper.DrawString(Resources.InvoicePrintDocument.String9, 12, FontStyle.Regular, Color.Black, innerLeftMargin, y, GraphicsWrapper.Alignment.Left);
             // The column headings share their right-aligned x positions with the row values in
             // Details (553, 623, 716, 770).
@@ -248,13 +248,11 @@ namespace norbelix.InvoiceSolution.Reports
         /// <param name="g"></param>
         public bool Details(XGraphics g)
         {
-            int fontsize = 15;
-            Size s = new Size(850, 1100);
             GraphicsWrapper gWrapper = new GraphicsWrapper(g);
 
             //Invoice list.
-            float top = 400;
-            float bottom = 810;
+            float top = InvoiceConstants.YStartUS;
+            float bottom = InvoiceConstants.YEnd;
             float y = top;
             IList<InvoiceRowDto> rowDtos = invoiceDto.RowList;
             for (int rowNo = rowsWritten; rowNo < rowsCount; rowNo++)
@@ -262,12 +260,12 @@ namespace norbelix.InvoiceSolution.Reports
                 // A row may start at any y up to 810. Single-line rows advance 20 each (font size
                 // 15 + 5), so they are drawn at 400, 420 … 800, which gives 21 rows per page.
                 if (y > bottom) return true;
-                IList<string> rows = General.GetInvoiceRowsLinesFromTextBox(rowDtos[rowNo].Text);
+                IList<string> lines = General.GetInvoiceRowsLinesFromTextBox(rowDtos[rowNo].Text);
                 // A row with n text lines needs (n - 1) * 15 below its start. It is moved whole to
                 // the next page rather than being split. For example, 3 lines starting at y = 790
                 // would end at 820, beyond 810.
                 // A row taller than a whole page is drawn from the top of its page anyway.
-                if ((rows.Count - 1) * fontsize + y > bottom && y > top)
+                if ((lines.Count - 1) * InvoiceConstants.FreetextRowDistance + y > bottom && y > top)
                 {
                     return true;
                 }
@@ -279,23 +277,23 @@ namespace norbelix.InvoiceSolution.Reports
                 // The VAT rate is shown only when the row has an amount.
                 string vatString = rowDtos[rowNo].Amount != 0 ? PublicGeneral.VatToString(rowDtos[rowNo].VatDto.VatValue) : string.Empty;
 
-                for (int i = 0; i < rows.Count; i++)
+                for (int i = 0; i < lines.Count; i++)
                 {
                     // Extra text lines go 15 apart. The figures are drawn on the row's last text
                     // line, because y has already moved down to it.
-                    if (i > 0) y += fontsize;
-                    gWrapper.DrawString(rows[i], 12, FontStyle.Regular, Color.Black, innerLeftMargin, y, GraphicsWrapper.Alignment.Left);
+                    if (i > 0) y += InvoiceConstants.FreetextRowDistance;
+                    gWrapper.DrawString(lines[i], 12, FontStyle.Regular, Color.Black, innerLeftMargin, y, GraphicsWrapper.Alignment.Left);
                 }
                 gWrapper.DrawString(quantityString, 12, FontStyle.Regular, Color.Black, 553, y, GraphicsWrapper.Alignment.Right);
                 gWrapper.DrawString(unitPriceString, 12, FontStyle.Regular, Color.Black, 623, y, GraphicsWrapper.Alignment.Right);
                 gWrapper.DrawString(amountString, 12, FontStyle.Regular, Color.Black, 716, y, GraphicsWrapper.Alignment.Right);
                 gWrapper.DrawString(vatString, 12, FontStyle.Regular, Color.Black, 770, y, GraphicsWrapper.Alignment.Right);
-                y += fontsize+5;
+                y += InvoiceConstants.InvoiceRowDistance;
                 rowsWritten++;
             }
             // Puts a 40-unit gap between the items and the free text. On a page that holds only
             // free text, the text starts at 440.
-            y += 40; //Blank row.
+            y += InvoiceConstants.FreeTextBeginPosition; //Blank row.
             //Write free text.
             
             //Invoice information free text.
@@ -304,8 +302,8 @@ namespace norbelix.InvoiceSolution.Reports
                 // Free text uses the same 810 limit, one line per 15 units, and carries on on the
                 // next page from freetextRowsWritten.
                 if (y > bottom) return true;
-                gWrapper.DrawString(freeText[i], fontsize - 0.4, FontStyle.Regular, Color.Black, innerLeftMargin, y, GraphicsWrapper.Alignment.Left);
-                y += 15;
+                gWrapper.DrawString(freeText[i], 14.6, FontStyle.Regular, Color.Black, innerLeftMargin, y, GraphicsWrapper.Alignment.Left);
+                y += InvoiceConstants.FreetextRowDistance;
                 freetextRowsWritten++;
             }
             return false;
@@ -317,7 +315,6 @@ namespace norbelix.InvoiceSolution.Reports
         /// <param name="g"></param>
         public void PageFoot(XGraphics g)
         {
-            Size s = new Size(850, 1100);
             GraphicsWrapper gWrapper = new GraphicsWrapper(g);
             //Draw company information.
             //Water Mark Text
@@ -362,7 +359,6 @@ namespace norbelix.InvoiceSolution.Reports
         /// <param name="g"></param>
         public void ReportFoot(XGraphics g)
         {
-            Size s = new Size(850, 1100);
             GraphicsWrapper gWrapper = new GraphicsWrapper(g);
 
             //Calculated information.
@@ -379,23 +375,23 @@ namespace norbelix.InvoiceSolution.Reports
             //Payment information box.
             gWrapper.DrawRoundRectangle(new Rectangle(outerLeftMargin, 890, 415 - 85, 80), 1.7, Color.DarkGray, radius);
             //Invoice information box.
-            int column = 895;
-            gWrapper.DrawString(Resources.InvoicePrintDocument.String14, 11, FontStyle.Bold, Color.Black, innerLeftMargin, column, GraphicsWrapper.Alignment.Left);
-            gWrapper.DrawString(Resources.InvoicePrintDocument.String15, 11, FontStyle.Bold, Color.Black, 230, column, GraphicsWrapper.Alignment.Right);
-            gWrapper.DrawString(Resources.InvoicePrintDocument.String16, 11, FontStyle.Bold, Color.Black, 305 + 2, column, GraphicsWrapper.Alignment.Right);
-            gWrapper.DrawString(Resources.InvoicePrintDocument.String17, 11, FontStyle.Bold, Color.Black, 395, column, GraphicsWrapper.Alignment.Right);
-            float freeTextY = 910;
+            int vatHeadRowY = 895;
+            gWrapper.DrawString(Resources.InvoicePrintDocument.String14, 11, FontStyle.Bold, Color.Black, innerLeftMargin, vatHeadRowY, GraphicsWrapper.Alignment.Left);
+            gWrapper.DrawString(Resources.InvoicePrintDocument.String15, 11, FontStyle.Bold, Color.Black, 230, vatHeadRowY, GraphicsWrapper.Alignment.Right);
+            gWrapper.DrawString(Resources.InvoicePrintDocument.String16, 11, FontStyle.Bold, Color.Black, 305 + 2, vatHeadRowY, GraphicsWrapper.Alignment.Right);
+            gWrapper.DrawString(Resources.InvoicePrintDocument.String17, 11, FontStyle.Bold, Color.Black, 395, vatHeadRowY, GraphicsWrapper.Alignment.Right);
+            float vatRowY = 910;
             decimal vatValue;
             // Each VAT rate takes 15 units from y = 910. The box is 80 high, from 890 to 970, so
             // about four rates fit inside it.
             for (int i = vatValues.Count - 1; i >= 0; i--)
             {
                 vatValue = vatValues[i];
-                gWrapper.DrawString(PublicGeneral.VatToString(vatValue), 11, FontStyle.Regular, Color.Black, innerLeftMargin, freeTextY, GraphicsWrapper.Alignment.Left);
-                gWrapper.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[vatValue].Amount), 11, FontStyle.Regular, Color.Black, 230, freeTextY, GraphicsWrapper.Alignment.Right);
-                gWrapper.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[vatValue].Vat), 11, FontStyle.Regular, Color.Black, 305 + 2, freeTextY, GraphicsWrapper.Alignment.Right);
-                gWrapper.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[vatValue].Sum), 11, FontStyle.Regular, Color.Black, 395, freeTextY, GraphicsWrapper.Alignment.Right);
-                freeTextY += 15;
+                gWrapper.DrawString(PublicGeneral.VatToString(vatValue), 11, FontStyle.Regular, Color.Black, innerLeftMargin, vatRowY, GraphicsWrapper.Alignment.Left);
+                gWrapper.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[vatValue].Amount), 11, FontStyle.Regular, Color.Black, 230, vatRowY, GraphicsWrapper.Alignment.Right);
+                gWrapper.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[vatValue].Vat), 11, FontStyle.Regular, Color.Black, 305 + 2, vatRowY, GraphicsWrapper.Alignment.Right);
+                gWrapper.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[vatValue].Sum), 11, FontStyle.Regular, Color.Black, 395, vatRowY, GraphicsWrapper.Alignment.Right);
+                vatRowY += 15;
             }
             //Calculation box.
             int coloumnOneY = 890;

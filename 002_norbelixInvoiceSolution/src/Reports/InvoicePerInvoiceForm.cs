@@ -105,7 +105,7 @@ namespace norbelix.InvoiceSolution.Reports
 
         private void AddEventHandlers()
         {
-            this.FormClosed += new FormClosedEventHandler(this.SalesReportForm_FormClosed);
+            this.FormClosed += new FormClosedEventHandler(this.InvoicePerInvoiceForm_FormClosed);
             this.nameSortRadioButton.CheckedChanged += new EventHandler(this.SpecificationRadioButton_CheckedChanged);
             this.totalSumRadioButton.CheckedChanged += new EventHandler(this.TotalSumRadioButton_CheckedChanged);
             
@@ -115,7 +115,7 @@ namespace norbelix.InvoiceSolution.Reports
             this.enteredNotPaidRadioButton.CheckedChanged += new EventHandler(this.EnteredNotPaidRadioButton_CheckedChanged);
         }
 
-        private void SalesReportForm_FormClosed(Object sender, FormClosedEventArgs e)
+        private void InvoicePerInvoiceForm_FormClosed(Object sender, FormClosedEventArgs e)
         {
             // The choices are stored on every close, however the form is closed. The enums are
             // stored as ints to match the casts in InitForm.

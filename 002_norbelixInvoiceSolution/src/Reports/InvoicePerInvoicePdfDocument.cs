@@ -164,27 +164,23 @@ namespace norbelix.InvoiceSolution.Reports
         /// </summary>
         bool Details(XGraphics g)
         {
-            // The local counter shadows the field and counts only the rows drawn on this page.
-            int linesPerPage = 0;
+            int lines = 0;
             GraphicsWrapper graphics = new GraphicsWrapper(g);
             bool result;
-            // Despite its name this is the y position of the current row: the first row is at 190
-            // and each following row is 20 lower.
-            int lineHeight = 190;
+            int y = 190;
 
-            int j = numberOfRowsWritten;
-            for (int i = j; i < totalNumberOfRows; i++)
+            for (int i = numberOfRowsWritten; i < totalNumberOfRows; i++)
             {
-                graphics.DrawString(list[i].Specification, 12, FontStyle.Regular, Color.Black, 100, lineHeight, GraphicsWrapper.Alignment.Left);
-                graphics.DrawString(PublicGeneral.ToCurrencyString(list[i].NetSum), 12, FontStyle.Regular, Color.Black, 400, lineHeight, GraphicsWrapper.Alignment.Right);
-                graphics.DrawString(PublicGeneral.ToCurrencyString(list[i].VatSum), 12, FontStyle.Regular, Color.Black, 550, lineHeight, GraphicsWrapper.Alignment.Right);
-                graphics.DrawString(PublicGeneral.ToCurrencyString(list[i].TotalSum), 12, FontStyle.Regular, Color.Black, 740, lineHeight, GraphicsWrapper.Alignment.Right);
+                graphics.DrawString(list[i].Specification, 12, FontStyle.Regular, Color.Black, 100, y, GraphicsWrapper.Alignment.Left);
+                graphics.DrawString(PublicGeneral.ToCurrencyString(list[i].NetSum), 12, FontStyle.Regular, Color.Black, 400, y, GraphicsWrapper.Alignment.Right);
+                graphics.DrawString(PublicGeneral.ToCurrencyString(list[i].VatSum), 12, FontStyle.Regular, Color.Black, 550, y, GraphicsWrapper.Alignment.Right);
+                graphics.DrawString(PublicGeneral.ToCurrencyString(list[i].TotalSum), 12, FontStyle.Regular, Color.Black, 740, y, GraphicsWrapper.Alignment.Right);
 
-                lineHeight += 20;
-                linesPerPage++;
+                y += 20;
+                lines++;
                 numberOfRowsWritten++;
 
-                if (linesPerPage == this.linesPerPage)
+                if (lines == linesPerPage)
                 {
                     break;
                 }

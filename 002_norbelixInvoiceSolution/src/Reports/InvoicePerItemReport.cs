@@ -115,7 +115,7 @@ namespace norbelix.InvoiceSolution.Reports
 
 			// The spinner holds a percentage and the preview expects a factor, so a value of 150
 			// becomes a zoom of 1.5.
-			printPreviewControl1.Zoom = (double)(double)(zoomUpDown.Value/100);
+			printPreviewControl1.Zoom = (double)(zoomUpDown.Value/100);
 
 			this.Text = Resources.InvoicePerItemReport.String1 + " - " + PublicGeneral.ApplicationName;
 			messageBoxCaption = this.Text;

@@ -110,7 +110,7 @@ namespace norbelix.InvoiceSolution.Reports
             string address1 = inv.Address1;
             string address2 = inv.Address2;
             string address3 = inv.Address3;
-            int y1 = 175;
+            int valueColumnX = 175;
             int y2 = 185;
 
             // A normal invoice shows the due date and payment terms. A credit invoice shows the
@@ -118,9 +118,7 @@ namespace norbelix.InvoiceSolution.Reports
             if (!inv.IsCreditInvoice)
             {
                 gw.DrawString(Resources.InvoicePrintDocument.String2, fontBig, FontStyle.Regular, Color.Black, 65 + xPlus, y2 + yPlus, GraphicsWrapper.Alignment.Left);
-                // The value 175 in y1 is used here as the x position of the value column, shared
-                // with the reference lines below.
-                gw.DrawString(dueDate, fontBig, FontStyle.Regular, Color.Black, y1 + xPlus, y2 + yPlus, GraphicsWrapper.Alignment.Left);
+                gw.DrawString(dueDate, fontBig, FontStyle.Regular, Color.Black, valueColumnX + xPlus, y2 + yPlus, GraphicsWrapper.Alignment.Left);
                 gw.DrawString(toPay, fontBig, FontStyle.Regular, Color.Black, 265 + xPlus, y2 + yPlus, GraphicsWrapper.Alignment.Left);
             }
             else
@@ -131,10 +129,10 @@ namespace norbelix.InvoiceSolution.Reports
 
             int y3 = 205;
             gw.DrawString(Resources.InvoicePrintDocument.String5, fontBig, FontStyle.Regular, Color.Black, 65 + xPlus, y3 + yPlus, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(ourRef, fontBig, FontStyle.Regular, Color.Black, y1 + xPlus, y3 + yPlus, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(ourRef, fontBig, FontStyle.Regular, Color.Black, valueColumnX + xPlus, y3 + yPlus, GraphicsWrapper.Alignment.Left);
             int y4 = 225;
             gw.DrawString(Resources.InvoicePrintDocument.String4, fontBig, FontStyle.Regular, Color.Black, 65 + xPlus, y4 + yPlus, GraphicsWrapper.Alignment.Left);
-            gw.DrawString(yourRef, fontBig, FontStyle.Regular, Color.Black, y1 + xPlus, y4 + yPlus, GraphicsWrapper.Alignment.Left);
+            gw.DrawString(yourRef, fontBig, FontStyle.Regular, Color.Black, valueColumnX + xPlus, y4 + yPlus, GraphicsWrapper.Alignment.Left);
 
             gw.DrawRoundRectangle(new Rectangle(414 + xPlus, 45 + yPlus, 169, 28), 1.7, Color.DarkGray, this.radius);
             gw.DrawString(headLine, 17.5, FontStyle.Regular, Color.Black, 420 + xPlus, 50 + yPlus, GraphicsWrapper.Alignment.Left);
@@ -187,7 +185,6 @@ namespace norbelix.InvoiceSolution.Reports
         {
             int xPlus = 0;
             int yPlus = 0;
-            int row = 15;
 
             System.Drawing.Size ritytaSize = new Size(827, 1169);
             GraphicsWrapper gw = new GraphicsWrapper(g, pageSize, ritytaSize);
@@ -199,12 +196,12 @@ namespace norbelix.InvoiceSolution.Reports
             }
 
             // 297 sits just below the column heading box, which ends at 265 + 25 = 290.
-            float rowYStart = 297 + yPlus;
-            float rowYEnd = 810 + yPlus;
+            float rowYStart = InvoiceConstants.YStart + yPlus;
+            float rowYEnd = InvoiceConstants.YEnd + yPlus;
             
             float y = rowYStart;
 
-            IList<InvoiceRowDto> ratios = this.invoiceDto.RowList;
+            IList<InvoiceRowDto> rows = this.invoiceDto.RowList;
             IList<string> lines;
 
             for (int i = this.rowsWritten; i < this.rowsCount; i++)
@@ -216,15 +213,15 @@ namespace norbelix.InvoiceSolution.Reports
                     return true;
                 }
 
-                lines = General.GetInvoiceRowsLinesFromTextBox(ratios[i].Text);
+                lines = General.GetInvoiceRowsLinesFromTextBox(rows[i].Text);
 
                 // A row is kept whole: all its lines must fit. With y = 780 and 3 lines, the last
                 // line lands at 780 + 2 * 15 = 810, which is still allowed.
-                if ((((lines.Count - 1) * row) + y) > rowYEnd)
+                if ((((lines.Count - 1) * InvoiceConstants.FreetextRowDistance) + y) > rowYEnd)
                 {
                     // A row taller than the whole band (more than 34 lines at 15 each) is drawn
                     // whole from the top of a page instead of moving to a new page.
-                    if (y > rowYStart || rowYEnd - rowYStart >= (lines.Count * row))
+                    if (y > rowYStart || rowYEnd - rowYStart >= (lines.Count * InvoiceConstants.FreetextRowDistance))
                     {
                         return true;
                     }
@@ -237,42 +234,42 @@ namespace norbelix.InvoiceSolution.Reports
 
                 // Zero quantity, price and amount print as blanks, so text-only rows show no
                 // figures.
-                if(ratios[i].Quantity != 0)
+                if(rows[i].Quantity != 0)
                 {
-                    quantity = ratios[i].Quantity.ToCurrencyNumberString();
+                    quantity = rows[i].Quantity.ToCurrencyNumberString();
                 }
                 else
                 {
                     quantity = string.Empty;
                 }
 
-                if(ratios[i].UnitPrice == 0)
+                if(rows[i].UnitPrice == 0)
                 {
                     unitPrice = string.Empty;
                 }
                 else
                 {
-                    unitPrice = ratios[i].UnitPrice.ToCurrencyNumberString();
+                    unitPrice = rows[i].UnitPrice.ToCurrencyNumberString();
                 }
 
-                if(ratios[i].Amount == 0)
+                if(rows[i].Amount == 0)
                 {
                     amount = string.Empty;
                 }
                 else
                 {
-                    amount = ratios[i].Amount.ToCurrencyNumberString();
+                    amount = rows[i].Amount.ToCurrencyNumberString();
                 }
 
                 // The VAT rate depends on Amount rather than on the row's VAT. A row with no
                 // amount shows no rate.
-                if(ratios[i].Amount == 0)
+                if(rows[i].Amount == 0)
                 {
                     vat = string.Empty;
                 }
                 else
                 {
-                    vat = ratios[i].VatDto.VatValue.VatToString();
+                    vat = rows[i].VatDto.VatValue.VatToString();
                 }
 
                 for (int j = 0; j < lines.Count; j++)
@@ -293,13 +290,13 @@ namespace norbelix.InvoiceSolution.Reports
                 gw.DrawString(vat, 12, FontStyle.Regular, Color.Black, 760 + xPlus, y, GraphicsWrapper.Alignment.Right);
                 
                 // 20 after a row: the 15 line step plus a 5 gap.
-                y += 20;
+                y += InvoiceConstants.InvoiceRowDistance;
                 this.rowsWritten++;
             }
 
             // This point is reached only after every item row has been written. Free text
             // therefore always follows the last row, 40 below it.
-            y += 40;
+            y += InvoiceConstants.FreeTextBeginPosition;
 
             // Free text resumes across pages with its own counter. Each line is checked against
             // the band's end before it is drawn.
@@ -311,7 +308,7 @@ namespace norbelix.InvoiceSolution.Reports
                 }
                 
                 gw.DrawString(this.freeText[i], 14.6, FontStyle.Regular, Color.Black, 65 + xPlus, y, GraphicsWrapper.Alignment.Left);
-                y += 15;
+                y += InvoiceConstants.FreetextRowDistance;
                 this.freetextRowsWritten++;
             }
 

@@ -88,7 +88,7 @@ namespace norbelix.InvoiceSolution.Reports
             int adjustmenrtX = 0;
             int adjustmentY = 0;
 
-            int dpi = 14;
+            int fontSize = 14;
             System.Drawing.Size pageBasicSize = new Size(850, 1100);
             // All coordinates below are in the 850 x 1100 base space, which the wrapper scales to
             // the actual pageSize.
@@ -106,7 +106,7 @@ namespace norbelix.InvoiceSolution.Reports
             // A one-page invoice gets no page number.
             if (numberOfPages > 1)
             {
-                g2.DrawString(presentPage + " (" + numberOfPages + ")", dpi, System.Drawing.FontStyle.Regular, Color.Black, 765 + adjustmenrtX, 25 + adjustmentY, GraphicsWrapper.Alignment.Right);
+                g2.DrawString(presentPage + " (" + numberOfPages + ")", fontSize, System.Drawing.FontStyle.Regular, Color.Black, 765 + adjustmenrtX, 25 + adjustmentY, GraphicsWrapper.Alignment.Right);
             }
 
             InvoiceDto invoise = invoiceDto;
@@ -158,27 +158,27 @@ namespace norbelix.InvoiceSolution.Reports
             // reverses instead.
             if (!invoise.IsCreditInvoice)
             {
-                g2.DrawString(Resources.InvoicePrintDocument.String2, dpi, System.Drawing.FontStyle.Regular, Color.Black, 425 + adjustmenrtX, invoiceHeadLine1Y + adjustmentY, GraphicsWrapper.Alignment.Left);
-                g2.DrawString(date + daysNet, dpi, System.Drawing.FontStyle.Regular, Color.Black, invoiceTextX + adjustmenrtX, invoiceHeadLine1Y + adjustmentY, GraphicsWrapper.Alignment.Left);
+                g2.DrawString(Resources.InvoicePrintDocument.String2, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 425 + adjustmenrtX, invoiceHeadLine1Y + adjustmentY, GraphicsWrapper.Alignment.Left);
+                g2.DrawString(date + daysNet, fontSize, System.Drawing.FontStyle.Regular, Color.Black, invoiceTextX + adjustmenrtX, invoiceHeadLine1Y + adjustmentY, GraphicsWrapper.Alignment.Left);
             }
             else
             {
                 string reversingnoStr = " " + Invoice.GetNo(invoise.OriginId);
 
-                g2.DrawString(Resources.InvoiceReport.String5 + reversingnoStr, dpi, System.Drawing.FontStyle.Regular, Color.Black, 425 + adjustmenrtX, invoiceHeadLine1Y + adjustmentY, GraphicsWrapper.Alignment.Left);
+                g2.DrawString(Resources.InvoiceReport.String5 + reversingnoStr, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 425 + adjustmenrtX, invoiceHeadLine1Y + adjustmentY, GraphicsWrapper.Alignment.Left);
             }
 
             int invoiceHeadLine2Y;
 
             invoiceHeadLine2Y = 145;
-            g2.DrawString(Resources.InvoicePrintDocument.String5, dpi, System.Drawing.FontStyle.Regular, Color.Black, 425 + adjustmenrtX, invoiceHeadLine2Y + adjustmentY, GraphicsWrapper.Alignment.Left);
-            g2.DrawString(ourRef, dpi, System.Drawing.FontStyle.Regular, Color.Black, invoiceTextX + adjustmenrtX, invoiceHeadLine2Y + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(Resources.InvoicePrintDocument.String5, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 425 + adjustmenrtX, invoiceHeadLine2Y + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(ourRef, fontSize, System.Drawing.FontStyle.Regular, Color.Black, invoiceTextX + adjustmenrtX, invoiceHeadLine2Y + adjustmentY, GraphicsWrapper.Alignment.Left);
 
             int invoiceHeadLine3Y;
 
             invoiceHeadLine3Y = 165;
-            g2.DrawString(Resources.InvoicePrintDocument.String4, dpi, System.Drawing.FontStyle.Regular, Color.Black, 425 + adjustmenrtX, invoiceHeadLine3Y + adjustmentY, GraphicsWrapper.Alignment.Left);
-            g2.DrawString(yourRef, dpi, System.Drawing.FontStyle.Regular, Color.Black, invoiceTextX + adjustmenrtX, invoiceHeadLine3Y + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(Resources.InvoicePrintDocument.String4, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 425 + adjustmenrtX, invoiceHeadLine3Y + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(yourRef, fontSize, System.Drawing.FontStyle.Regular, Color.Black, invoiceTextX + adjustmenrtX, invoiceHeadLine3Y + adjustmentY, GraphicsWrapper.Alignment.Left);
 
             #region Draw Head Area
 
@@ -187,25 +187,25 @@ namespace norbelix.InvoiceSolution.Reports
             g2.DrawString(headLine, 17.5, System.Drawing.FontStyle.Regular, Color.Black, 425 + 5 + adjustmenrtX, 50 + adjustmentY, GraphicsWrapper.Alignment.Left);
 
             g2.DrawRoundRectangle(new Rectangle(606 + adjustmenrtX, 45 + adjustmentY, 169, 28), 1.7, Color.DarkGray, radius);
-            g2.DrawString(Resources.InvoicePrintDocument.String6, dpi, System.Drawing.FontStyle.Regular, Color.Black, 610 + adjustmenrtX, 52 + adjustmentY, GraphicsWrapper.Alignment.Left);
-            g2.DrawString(invoicenoStr, dpi, System.Drawing.FontStyle.Regular, Color.Black, 770 + adjustmenrtX, 52 + adjustmentY, GraphicsWrapper.Alignment.Right);
+            g2.DrawString(Resources.InvoicePrintDocument.String6, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 610 + adjustmenrtX, 52 + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(invoicenoStr, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 770 + adjustmenrtX, 52 + adjustmentY, GraphicsWrapper.Alignment.Right);
 
             // Draw Customer Area
             int customerBox2Y = 75 + 16;
             g2.DrawRoundRectangle(new Rectangle(425 + adjustmenrtX, 85 + adjustmentY, 350, 28), 1.7, Color.DarkGray, radius);
-            g2.DrawString(Resources.InvoicePrintDocument.String7, dpi, System.Drawing.FontStyle.Regular, Color.Black, 430 + adjustmenrtX, customerBox2Y + adjustmentY, GraphicsWrapper.Alignment.Left);
-            g2.DrawString(customernoStr, dpi, System.Drawing.FontStyle.Regular, Color.Black, 587 + adjustmenrtX, customerBox2Y + adjustmentY, GraphicsWrapper.Alignment.Right);
+            g2.DrawString(Resources.InvoicePrintDocument.String7, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 430 + adjustmenrtX, customerBox2Y + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(customernoStr, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 587 + adjustmenrtX, customerBox2Y + adjustmentY, GraphicsWrapper.Alignment.Right);
             //Invoice date
-            g2.DrawString(Resources.InvoicePrintDocument.String8, dpi, System.Drawing.FontStyle.Regular, Color.Black, 610 + adjustmenrtX, customerBox2Y + adjustmentY, GraphicsWrapper.Alignment.Left);
-            g2.DrawString(invoiceDate, dpi, System.Drawing.FontStyle.Regular, Color.Black, 770 + adjustmenrtX, customerBox2Y + adjustmentY, GraphicsWrapper.Alignment.Right);
+            g2.DrawString(Resources.InvoicePrintDocument.String8, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 610 + adjustmenrtX, customerBox2Y + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(invoiceDate, fontSize, System.Drawing.FontStyle.Regular, Color.Black, 770 + adjustmenrtX, customerBox2Y + adjustmentY, GraphicsWrapper.Alignment.Right);
 
             //Draw Customer/Invoice Adress Area
-            int xCustomerBoxY2 = 87;
+            int customerAddressX = 87;
             g2.DrawRoundRectangle(new Rectangle(outerLeftMargin + adjustmenrtX, 200 + 4 + adjustmentY, 349, 116), 1.7, Color.DarkGray, radius);
-            g2.DrawString(name, dpi, System.Drawing.FontStyle.Regular, Color.Black, xCustomerBoxY2 + adjustmenrtX, 221 + 4 + adjustmentY, GraphicsWrapper.Alignment.Left);
-            g2.DrawString(address1, dpi, System.Drawing.FontStyle.Regular, Color.Black, xCustomerBoxY2 + adjustmenrtX, 241 + 4 + adjustmentY, GraphicsWrapper.Alignment.Left);
-            g2.DrawString(address2, dpi, System.Drawing.FontStyle.Regular, Color.Black, xCustomerBoxY2 + adjustmenrtX, 261 + 4 + adjustmentY, GraphicsWrapper.Alignment.Left);
-            g2.DrawString(address3, dpi, System.Drawing.FontStyle.Regular, Color.Black, xCustomerBoxY2 + adjustmenrtX, 281 + 4 + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(name, fontSize, System.Drawing.FontStyle.Regular, Color.Black, customerAddressX + adjustmenrtX, 221 + 4 + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(address1, fontSize, System.Drawing.FontStyle.Regular, Color.Black, customerAddressX + adjustmenrtX, 241 + 4 + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(address2, fontSize, System.Drawing.FontStyle.Regular, Color.Black, customerAddressX + adjustmenrtX, 261 + 4 + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(address3, fontSize, System.Drawing.FontStyle.Regular, Color.Black, customerAddressX + adjustmenrtX, 281 + 4 + adjustmentY, GraphicsWrapper.Alignment.Left);
 
             #endregion
 
@@ -245,9 +245,6 @@ namespace norbelix.InvoiceSolution.Reports
             int adjustmenrtX = 0;
             int adjustmentY = 0;
 
-            int paddingBox5 = 15;
-            int dpi = 15;
-
             System.Drawing.Size pageBasicSize = new Size(850, 1100);
             GraphicsWrapper g2 = new GraphicsWrapper(g, pageSize, pageBasicSize);
 
@@ -259,8 +256,8 @@ namespace norbelix.InvoiceSolution.Reports
 
             // adjustmentY is already included in these limits and therefore in yPos, so the
             // drawing calls below must not add it again.
-            float yContentDownLimit = 400 + adjustmentY;     // first draw position
-            float yContentUpLimit = 810 + adjustmentY;   // last allowed draw position
+            float yContentDownLimit = InvoiceConstants.YStartUS + adjustmentY;     // first draw position
+            float yContentUpLimit = InvoiceConstants.YEnd + adjustmentY;   // last allowed draw position
 
             float yPos = yContentDownLimit;
             IList<InvoiceRowDto> rows = invoiceDto.RowList;
@@ -279,7 +276,7 @@ namespace norbelix.InvoiceSolution.Reports
                 // to the next page.
                 // The content area is 410 units high; a row taller than that is drawn from the top
                 // of its page anyway.
-                if ((lines.Count - 1) * paddingBox5 + yPos > yContentUpLimit && yPos > yContentDownLimit)
+                if ((lines.Count - 1) * InvoiceConstants.FreetextRowDistance + yPos > yContentUpLimit && yPos > yContentDownLimit)
                 {
                     return true;
                 }
@@ -305,7 +302,7 @@ namespace norbelix.InvoiceSolution.Reports
                 g2.DrawString(sum, 12.00, System.Drawing.FontStyle.Regular, Color.Black, 716 + adjustmenrtX, yPos, GraphicsWrapper.Alignment.Right);                                    //Amount
                 g2.DrawString(tax, 12.00, System.Drawing.FontStyle.Regular, Color.Black, 770 + adjustmenrtX, yPos, GraphicsWrapper.Alignment.Right);                 //VAT
                 // Gap before the next row. A 2-line row therefore uses 15 + 20 = 35 units.
-                yPos += 20f;
+                yPos += InvoiceConstants.InvoiceRowDistance;
 
                 // Incremented only after the row is fully drawn, so a row pushed to the next page
                 // is drawn there again from the start.
@@ -314,7 +311,7 @@ namespace norbelix.InvoiceSolution.Reports
 
             // Free text starts 40 below the last row, and only after every row is written; an
             // earlier return above skips this part.
-            yPos += 40f;
+            yPos += InvoiceConstants.FreeTextBeginPosition;
 
             for (int i = freetextRowsWritten; i < freetextRowsCount; i++)
             {
@@ -427,23 +424,23 @@ namespace norbelix.InvoiceSolution.Reports
             // Tax amount intervals
             #region The 4 VAT-columms
 
-            int vatInterval = 895;
-            g2.DrawString(Resources.InvoicePrintDocument.String14, 11, System.Drawing.FontStyle.Bold, Color.Black, innerLeftMargin + adjustmenrtX, vatInterval + adjustmentY, GraphicsWrapper.Alignment.Left);
-            g2.DrawString(Resources.InvoicePrintDocument.String15, 11, System.Drawing.FontStyle.Bold, Color.Black, 230 + adjustmenrtX, vatInterval + adjustmentY, GraphicsWrapper.Alignment.Right);
-            g2.DrawString(Resources.InvoicePrintDocument.String16, 11, System.Drawing.FontStyle.Bold, Color.Black, 307 + adjustmenrtX, vatInterval + adjustmentY, GraphicsWrapper.Alignment.Right);
-            g2.DrawString(Resources.InvoicePrintDocument.String17, 11, System.Drawing.FontStyle.Bold, Color.Black, 395 + adjustmenrtX, vatInterval + adjustmentY, GraphicsWrapper.Alignment.Right);
+            int vatHeadRowY = 895;
+            g2.DrawString(Resources.InvoicePrintDocument.String14, 11, System.Drawing.FontStyle.Bold, Color.Black, innerLeftMargin + adjustmenrtX, vatHeadRowY + adjustmentY, GraphicsWrapper.Alignment.Left);
+            g2.DrawString(Resources.InvoicePrintDocument.String15, 11, System.Drawing.FontStyle.Bold, Color.Black, 230 + adjustmenrtX, vatHeadRowY + adjustmentY, GraphicsWrapper.Alignment.Right);
+            g2.DrawString(Resources.InvoicePrintDocument.String16, 11, System.Drawing.FontStyle.Bold, Color.Black, 307 + adjustmenrtX, vatHeadRowY + adjustmentY, GraphicsWrapper.Alignment.Right);
+            g2.DrawString(Resources.InvoicePrintDocument.String17, 11, System.Drawing.FontStyle.Bold, Color.Black, 395 + adjustmenrtX, vatHeadRowY + adjustmentY, GraphicsWrapper.Alignment.Right);
 
-            float yvatUnderline = 910 + adjustmentY;    // first VAT row
+            float vatRowY = 910 + adjustmentY;    // first VAT row
             // SortedList keys are ascending, so walking backwards lists the highest VAT rate
             // first.
             for (int i = keys.Count - 1; i >= 0; i--)
             {
                 decimal key = keys[i];
-                g2.DrawString(PublicGeneral.VatToString(key), 11, System.Drawing.FontStyle.Regular, Color.Black, innerLeftMargin + adjustmenrtX, yvatUnderline, GraphicsWrapper.Alignment.Left);                        //Vat
-                g2.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[key].Amount), 11, System.Drawing.FontStyle.Regular, Color.Black, 230 + adjustmenrtX, yvatUnderline, GraphicsWrapper.Alignment.Right);     //Amount
-                g2.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[key].Vat), 11, System.Drawing.FontStyle.Regular, Color.Black, 307 + adjustmenrtX, yvatUnderline, GraphicsWrapper.Alignment.Right);         //Vat
-                g2.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[key].Sum), 11, System.Drawing.FontStyle.Regular, Color.Black, 395 + adjustmenrtX, yvatUnderline, GraphicsWrapper.Alignment.Right);         //Summa
-                yvatUnderline += 15f;
+                g2.DrawString(PublicGeneral.VatToString(key), 11, System.Drawing.FontStyle.Regular, Color.Black, innerLeftMargin + adjustmenrtX, vatRowY, GraphicsWrapper.Alignment.Left);                        //Vat
+                g2.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[key].Amount), 11, System.Drawing.FontStyle.Regular, Color.Black, 230 + adjustmenrtX, vatRowY, GraphicsWrapper.Alignment.Right);     //Amount
+                g2.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[key].Vat), 11, System.Drawing.FontStyle.Regular, Color.Black, 307 + adjustmenrtX, vatRowY, GraphicsWrapper.Alignment.Right);         //Vat
+                g2.DrawString(PublicGeneral.ToCurrencyNumberString(vatList[key].Sum), 11, System.Drawing.FontStyle.Regular, Color.Black, 395 + adjustmenrtX, vatRowY, GraphicsWrapper.Alignment.Right);         //Summa
+                vatRowY += 15f;
             }
             #endregion
 
