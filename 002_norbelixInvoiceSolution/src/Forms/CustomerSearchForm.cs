@@ -799,7 +799,7 @@ namespace norbelix.InvoiceSolution.Forms
 
         /// <summary>
         /// Runs on the worker thread. EndInvoke rethrows any exception raised by the business call,
-        /// and it is shown to the user here.
+        /// and it is shown to the user on the UI thread.
         /// </summary>
         private void CallbackMethodSearchTop(IAsyncResult result)
         {
@@ -813,7 +813,7 @@ namespace norbelix.InvoiceSolution.Forms
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message, Text);
+                BeginInvoke(new MethodInvoker(() => MessageBox.Show(this, ex.Message, Text)));
             }
         }
 
@@ -829,7 +829,7 @@ namespace norbelix.InvoiceSolution.Forms
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message, Text);
+                BeginInvoke(new MethodInvoker(() => MessageBox.Show(this, ex.Message, Text)));
             }
         }
 

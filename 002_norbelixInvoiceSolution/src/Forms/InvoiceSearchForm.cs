@@ -685,7 +685,7 @@ namespace norbelix.InvoiceSolution.Forms
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                BeginInvoke(new MethodInvoker(() => MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error)));
             }
         }
 
@@ -702,7 +702,7 @@ namespace norbelix.InvoiceSolution.Forms
             }
             catch (Exception ex)
             {
-                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                BeginInvoke(new MethodInvoker(() => MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error)));
             }
         }
 

@@ -667,7 +667,7 @@ namespace norbelix.InvoiceSolution.Forms
 
         /// <summary>
         /// Runs on a thread-pool thread. EndInvoke rethrows any exception from GetSearchTop, and
-        /// the message box is then shown from that same non-UI thread.
+        /// the message box is then shown on the UI thread through the form's BeginInvoke.
         /// </summary>
         private void CallbackMethodSearchTop(IAsyncResult result)
         {
@@ -680,7 +680,7 @@ namespace norbelix.InvoiceSolution.Forms
             }
             catch (Exception e)
             {
-                MessageBox.Show(this, e.Message, this.Text);
+                this.BeginInvoke(new MethodInvoker(() => MessageBox.Show(this, e.Message, this.Text)));
             }
         }
 
@@ -698,7 +698,7 @@ namespace norbelix.InvoiceSolution.Forms
             }
             catch (Exception e)
             {
-                MessageBox.Show(this, e.Message, this.Text);
+                this.BeginInvoke(new MethodInvoker(() => MessageBox.Show(this, e.Message, this.Text)));
             }
         }
 
