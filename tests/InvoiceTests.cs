@@ -3,9 +3,12 @@ using System.Collections.Generic;
 using System.Data.SqlServerCe;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using norbelix.InvoiceSolution.Business;
 using norbelix.InvoiceSolution.Common;
@@ -232,6 +235,12 @@ public class InvoiceTests
 
         Assert.True(pages > 1);
         Assert.Equal(pages, PdfReader.Open(path, PdfDocumentOpenMode.Import).PageCount);
+
+        // The boxes and lines keep their width, scaled to points, and are not drawn as hairlines.
+        byte[] content = PdfReader.Open(path, PdfDocumentOpenMode.ReadOnly).Pages[0].Contents.CreateSingleContent().Stream.UnfilteredValue;
+        var widths = Regex.Matches(Encoding.ASCII.GetString(content), @"([\d.]+) w\n").Cast<Match>().Select(m => double.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture)).ToList();
+        Assert.NotEmpty(widths);
+        Assert.DoesNotContain(0, widths);
 
         // A row taller than a page is drawn from the top of its own page, and the rows after it follow.
         dto.RowList.Insert(30, Row(string.Join("\n", Enumerable.Range(0, 40)), 1, 10, 25));

@@ -60,6 +60,7 @@ namespace norbelix.InvoiceSolution.Reports
                 yFactor = xGraphics.PageSize.Height / 1169.0;
                 xFactor = xGraphics.PageSize.Width / 827.0;
             }
+            fontFaktor = (yFactor + xFactor) / 2;
         }
 
         /// <summary>
@@ -238,8 +239,7 @@ namespace norbelix.InvoiceSolution.Reports
 
             if (xGraphics != null)
             {
-                // fontFaktor is set only by the GDI+ constructor, so in PDF mode it stays 0 and
-                // PdfSharp draws the thinnest possible line.
+                // A width of one design unit, scaled to PDF points.
                 XPen pen = new XPen(XColor.FromArgb(color.ToArgb()), fontFaktor);
                 xGraphics.DrawLine(pen, x1, y1, x2, y2);
             }
